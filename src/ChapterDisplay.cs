@@ -1,0 +1,106 @@
+using System;
+using UnityEngine;
+
+public class ChapterDisplay : MonoBehaviour
+{
+	public Chapter chapter;
+	public UILabel timeLabel;
+	public UILabel titleLabel;
+	protected UIMultiTargetButton button;
+	protected UISprite[] sprites;
+	/// <summary>
+	/// Only real chapters from Intro to Culminating get data; other values such as PlayLast and
+	/// PlayCurrent keep their scene text.
+	/// </summary>
+	public void Init()
+	{
+		if (this.chapter >= Chapter.Intro && this.chapter <= Chapter.Culminating)
+		{
+			// Child components are looked up once and reused when Init runs again.
+			if (this.button == null)
+			{
+				this.button = base.GetComponentInChildren<UIMultiTargetButton>();
+				this.sprites = base.GetComponentsInChildren<UISprite>();
+			}
+			DChapter chapterData = Data.chapters[(int)this.chapter];
+			// A chapter with no data hides its labels, button and sprites instead of showing empty
+			// text.
+			if (chapterData == null)
+			{
+				this.titleLabel.text = string.Empty;
+				this.timeLabel.text = string.Empty;
+				this.button.enabled = false;
+				UISprite[] hiddenSprites = this.sprites;
+				for (int i = 0; i < hiddenSprites.Length; i++)
+				{
+					UISprite sprite = hiddenSprites[i];
+					sprite.enabled = false;
+				}
+			}
+			else
+			{
+				this.button.enabled = true;
+				UISprite[] shownSprites = this.sprites;
+				for (int j = 0; j < shownSprites.Length; j++)
+				{
+					UISprite sprite = shownSprites[j];
+					sprite.enabled = true;
+				}
+				this.titleLabel.text = Data.chapters[(int)this.chapter].name;
+				// Strips the year so only the day and month show.
+				string normalisedTime = Data.chapters[(int)this.chapter].time.Replace("/1916", string.Empty);
+				this.timeLabel.text = normalisedTime;
+			}
+		}
+	}
+	public void Refresh()
+	{
+		if (this.chapter != Chapter.Intro)
+		{
+			// Each battle keeps its own last watched chapter; a negative value means none watched
+			// yet.
+			int lastChapterWatched = (int)((Data.currentBattle != Battle.A) ? UserProfileManager.GetCurrentUserProfile().battleBLastChapterWatched : UserProfileManager.GetCurrentUserProfile().battleALastChapterWatched);
+			if (this.chapter == Chapter.PlayLast)
+			{
+				if (lastChapterWatched >= 0)
+				{
+					MonoSingleton<ChapterMenu>.Instance.GetChapterDisplay((Chapter)lastChapterWatched);
+				}
+			}
+			else if (this.chapter == Chapter.PlayCurrent)
+			{
+				if (lastChapterWatched >= 0)
+				{
+					if (ChapterMenu.CurrentChapter >= Chapter.Intro)
+					{
+						this.titleLabel.text = "CONTINUE FROM CURRENT TIME (" + TimeManager.NormalisedTimeTo24HrString() + ")";
+					}
+					else
+					{
+						this.titleLabel.text = "CONTINUE FROM CURRENT TIME (INTRO)";
+					}
+				}
+			}
+			else if (UserProfileManager.GetCurrentUserProfile().GetChapterWatched(this.chapter))
+			{
+				if (this.timeLabel != null)
+				{
+					this.timeLabel.color = Colors.FontAlt;
+				}
+				this.titleLabel.color = Colors.DisabledGrey;
+			}
+			else
+			{
+				if (this.timeLabel != null)
+				{
+					this.timeLabel.color = Colors.FontTitle;
+				}
+				this.titleLabel.color = Colors.FontBody;
+			}
+		}
+	}
+	public void Selected()
+	{
+		MonoSingleton<ChapterMenu>.Instance.ChapterSelected(this);
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+
+namespace DataATypes {
+	public partial class SheetScene5: System.Collections.IEnumerable {
+		public System.DateTime updated = new System.DateTime(2017, 8, 9, 5, 35, 16);
+		/// <summary>
+		/// Column order matches the fields of each row.
+		/// </summary>
+		public string[] labels = new string[] {
+			"start",
+			"end",
+			"trigger",
+			"pos",
+			"dir",
+			"arguments",
+			"notes"
+		};
+
+		/// <summary>
+		/// Fixed capacity of 1093 rows; the array is allocated up front and never resized here.
+		/// </summary>
+		Scene5[] _rows = new Scene5[1093];
+	}
+}
