@@ -64,7 +64,7 @@ public class BuildContextItems : MonoSingleton<BuildContextItems>
         }
 
         //Set up the timemanager
-        if( battle == eBattle.BATTLE_FROMELLES )
+        if( battle == eBattle.battleA )
             TimeManager.Initialise( Settings.battleAStartDate, Settings.battleAEndDate, 0 );
         else
             TimeManager.Initialise( Settings.battleBStartDate, Settings.battleBEndDate, 0 );

@@ -71,7 +71,7 @@ public class BurgerMenu : MonoSingleton<BurgerMenu>
 	public void EnableBurgerMenu()
 	{
 		// The menu stays closed while Main is still initialising.
-		if (Main.GetState() == MAIN_STATE.INIT)
+		if (Main.GetState() == Main.eState.intro)
 		{
 			return;
 		}
@@ -165,10 +165,6 @@ public class BurgerMenu : MonoSingleton<BurgerMenu>
 				UIStateManager.SetUIElementActive(UIElement.CampaignOverview, true, true, false, false);
 				UIStateManager.SetUIElementActive(UIElement.Help, false, true, false, false);
 				MonoSingleton<CampaignOverviewScreen>.Instance.OpenOverviewScreen();
-				Data.tracking.visit_settings_screen.Track(new string[]
-				{
-					Data.currentBattle.ToString()
-				});
 			}
 			break;
 		// Help has no visibility guard, so selecting it again reopens the help screen.
@@ -187,6 +183,10 @@ public class BurgerMenu : MonoSingleton<BurgerMenu>
 				UIStateManager.SetUIElementActive(UIElement.Credits, false, true, false, false);
 				UIStateManager.SetUIElementActive(UIElement.CampaignOverview, false, true, false, false);
 				UIStateManager.SetUIElementActive(UIElement.Help, false, true, false, false);
+				Data.tracking.visit_settings_screen.Track(new string[]
+				{
+					Data.currentBattle.ToString()
+				});
 			}
 			break;
 		case BurgerOption.Credits:

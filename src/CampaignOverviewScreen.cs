@@ -251,7 +251,7 @@ public class CampaignOverviewScreen : MonoSingleton<CampaignOverviewScreen>
 			{
 				// Body heights are only known after loading, so the build waits. The heading's
 				// height is known at once.
-				while(tempComponent.LoadingState == OverviewComponent.STATE.LOADING)
+				while(tempComponent.LoadingState == LoadingState.Loading)
 					yield return 0;
 				
 				yStack-=tempComponent.getHeight();

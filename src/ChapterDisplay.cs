@@ -14,7 +14,7 @@ public class ChapterDisplay : MonoBehaviour
 	/// </summary>
 	public void Init()
 	{
-		if (this.chapter >= Chapter.Intro && this.chapter <= Chapter.Culminating)
+		if (this.chapter >= Chapter.Intro && this.chapter <= Chapter.Chapter11)
 		{
 			// Child components are looked up once and reused when Init runs again.
 			if (this.button == null)
@@ -59,7 +59,7 @@ public class ChapterDisplay : MonoBehaviour
 		{
 			// Each battle keeps its own last watched chapter; a negative value means none watched
 			// yet.
-			int lastChapterWatched = (int)((Data.currentBattle != Battle.A) ? UserProfileManager.GetCurrentUserProfile().battleBLastChapterWatched : UserProfileManager.GetCurrentUserProfile().battleALastChapterWatched);
+			int lastChapterWatched = (int)((Data.currentBattle != eBattle.battleA) ? UserProfileManager.GetCurrentUserProfile().battleBLastChapterWatched : UserProfileManager.GetCurrentUserProfile().battleALastChapterWatched);
 			if (this.chapter == Chapter.PlayLast)
 			{
 				if (lastChapterWatched >= 0)

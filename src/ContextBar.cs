@@ -73,7 +73,7 @@ public class ContextBar : ManagedTimeView
 
         // Items are rebuilt on every Initialise, so switching battles replaces the previous
         // battle's items.
-        if (Data.currentBattle == eBattle.BATTLE_FROMELLES)
+        if (Data.currentBattle == eBattle.battleA)
         {
             activeRoot = fromellesRoot;
             RebuildRippedItems("UI/ContextItemLayouts/Ripped/fromelles/", fromellesRoot);
@@ -527,7 +527,7 @@ public class ContextBar : ManagedTimeView
 
     public void ToggleContextBar()
     {
-        if (Main.GetState() == MainState.LOADING)
+        if (Main.GetState() == Main.eState.fullScreenUI)
         {
             return;
         }

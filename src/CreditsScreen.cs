@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DataAppTypes;
-using ExtensionMethods;
 
 /// <summary>
 /// Underline for a credits link; it sizes itself to its label and opens the link when pressed.

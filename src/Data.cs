@@ -167,7 +167,7 @@ public class Data {
 		battle = battleA;
 	}
 
-	public static eBattle currentBattle = eBattle.A;
+	public static eBattle currentBattle = eBattle.battleA;
 
 	private static DWrap _battle;
 	public static DWrap battle {
@@ -177,7 +177,7 @@ public class Data {
 
 	public static void SetBattle(eBattle targetBattle) {
 		// Any value other than A selects battle B.
-		Data.battle = (targetBattle == eBattle.A) ? battleA : battleB;
+		Data.battle = (targetBattle == eBattle.battleA) ? battleA : battleB;
 		Data.currentBattle = targetBattle;
 	}
 

@@ -423,7 +423,7 @@ public class DebugScenes : MonoBehaviour
 				Debug.Log("Touched NGUI " + NGUI_Helper.IsTouchingNGUI());
 				Ray ray = Camera.main.ScreenPointToRay( Input.mousePosition );
 				RaycastHit hit ;
-				if(Physics.Raycast(ray, out hit,100000, Layers.ToLayerMask((int)Layers.eLayer.Map3DBuildings) ))
+				if(Physics.Raycast(ray, out hit,100000, Layers.ToLayerMask((int)Layers.Ground) ))
 				{
 					Vector3 pos = hit.point ;
 					// Only x and z are stored; the height is recomputed through

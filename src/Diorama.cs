@@ -67,7 +67,7 @@ public class Diorama : MonoBehaviour
         // destroyed here explicitly.
         foreach (AnnotationMarker marker in annotations)
         {
-            Destroy(marker.labelObject);
+            Destroy(marker.labelObject.gameObject);
         }
 
         System.GC.Collect();

@@ -1,5 +1,4 @@
 using System.Collections;
-using Curvy.Controller;
 using UnityEngine;
 /// <summary>
 /// Media content viewer for panoramic model interaction.

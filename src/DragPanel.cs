@@ -303,7 +303,7 @@ public class DragPanel : MonoBehaviour
             downArrow.enabled = scrollPanel.cachedTransform.localPosition.y + UIStateManager.ScreenHeight * 0.5f + 50 < panelMaxHeight;
     }
 
-    public void StartSpring(float targetPos, float duration)
+    public void StartSpring(float targetPos, float duration = 0.5f)
     {
         StartSpring(targetPos, duration, false);
     }

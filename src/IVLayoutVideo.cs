@@ -54,7 +54,7 @@ public class IVLayoutVideo : IVLayoutItem
                     tempHeading.transform.parent = transform;
                     tempHeading.transform.localScale = Vector3.one;
                     tempHeading.transform.localPosition = tempPos;
-                    // This heading is never given text through Init.
+                    tempHeading.Init(category, string.Empty);
                     components.Add(tempHeading);
                     yStack -= 150f;
                 }

@@ -63,7 +63,7 @@ public class IndexViewer : MonoSingleton<IndexViewer> {
 
 		if (treeView){
 			// Both battlefields currently use six tree pages.
-			treeCount = Data.currentBattle == Battlefield.GallipoliSampleSetOne ? 6 : 6;
+			treeCount = Data.currentBattle == eBattle.battleA ? 6 : 6;
 			nodes.SetNodesActive(treeCount, 0);
 			// In tree view the panel may be dragged half a screen past the top and snaps to whole
 			// screen heights, one page each.
@@ -91,7 +91,7 @@ public class IndexViewer : MonoSingleton<IndexViewer> {
 					// Reaching the last node records the current battle's tree as viewed; medal_12
 					// unlocks once both trees have been viewed.
 					if(treeSelected == nodes.Count - 1){
-						if(Data.currentBattle == Battlefield.GallipoliSampleSetOne){
+						if(Data.currentBattle == eBattle.battleA){
 							UserProfileManager.GetCurrentUserProfile().SetTreeViewed(0);
 						}else{
 							UserProfileManager.GetCurrentUserProfile().SetTreeViewed(1);
@@ -129,7 +129,7 @@ public class IndexViewer : MonoSingleton<IndexViewer> {
 	}
 
 	public void ScrollNext(){
-		if (treeView && (treeSelected >= treeCount)){
+		if (treeView && (treeSelected >= treeCount - 1)){
 			return;
 		}
 		dragPanel.StartSpring(dragPanel.CurrentHeight + UIStateManager.ScreenHeight, 0.25f);

@@ -105,7 +105,7 @@ public class LandmarkNode : MonoBehaviour
 			
 		////If distance is greater than 48 the Landmark will be made invisible, unless its visibility status is normal.
 		////If it is set to far it can remain on screen.
-		else if (alwaysVisible == false && distance > 48 && item.visible != DLandmark.eVisible.normal && item.visible != DLandmark.eVisible.far)	
+		else if (alwaysVisible == false && distance > 48 && item.visible != DLandmark.eVisible.medium && item.visible != DLandmark.eVisible.far)	
 		{
 			visible = false;
 		}

@@ -146,7 +146,7 @@ public class Main : MonoSingleton<Main>
 								"Oktober", "November", "December" };
 
 			GUILayout.Space(5);
-			GUILayout.Label("Build.version = " + Version.NUMBER.ToString());
+			GUILayout.Label("Build.version = " + Version.versionNumber.ToString());
 			GUILayout.EndHorizontal();
 
 			GUILayout.Label("Build Date: " + months[Version.time.Month - 1] + ", " + Version.time.DayOfWeek.ToString() + " " + Version.time.Day + "th, " + Version.time.Hour + ":" + Version.time.Minute);

@@ -126,6 +126,7 @@ public class MapLayersAndLegend : MonoSingleton<MapLayersAndLegend> {
 
 	public void MapLayerSelected (int index) {
 		MonoSingleton<MapLayers>.Instance.SetMapLayer(index);
+		UserProfileManager.GetCurrentUserProfile().SetMapLayerViewed((MapLayers.eMap)index);
 		for (int i = 0; i < layerButtons.Length; i++) {
 			layerButtons[i].SetSelected(MonoSingleton<MapLayers>.Instance.currentIndex == i);
 		}

@@ -103,8 +103,7 @@ public class MapNode : MonoBehaviour
 			return;
 		}
 
-		// This compares a MapNode with a button component, so the test never matches.
-		if (currentlySelected == nodeButton)
+		if (currentlySelected == this)
 		{
 			distanceFromCamera = 1;
 		}

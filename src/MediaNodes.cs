@@ -53,7 +53,7 @@ public class MediaNodes {
 
 	}
 
-	public void UpdateSelectedNode(int currentSelected, bool instant) {
+	public void UpdateSelectedNode(int currentSelected, bool instant = false) {
 		// An out-of-range index is ignored and the marker stays where it was.
 		if (currentSelected < 0 || currentSelected >= dataNodes.Length) {
 			return;

@@ -63,7 +63,7 @@ public class ComponentPath2D : MonoBehaviour
             var w = Get3D(path[i]);
             var w2 = Get3D(path[i + 1]);
 
-            ToolsGizmo.Text(w+ Vector3.up*.01f,i.ToString(),cl:Color.yellow);
+            ToolsGizmo.Text(w+ Vector3.up*.01f,i.ToString(),false,Color.yellow);
             Gizmos.DrawCube(w, Vector3.one * .1f);
             Gizmos.DrawCube(w2, Vector3.one * .1f);
         }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ExtensionMethods;
 
 /// <summary>
 /// Screen-space area of one item on a ripped card, with the id and kind of data it stands for.

@@ -100,8 +100,8 @@ public class TimeManager : MonoSingleton<TimeManager>
     {
         // The stored position is clamped to 0..1.
         CurrentTimeNormalised = Math.Max(Math.Min(normalisedTime, 1), 0);
-        CurrentDate = NormalisedTimeToDate(normalisedTime);
-        CurrentTime24Hr = NormalisedTimeTo24HrTime(normalisedTime);
+        CurrentDate = NormalisedTimeToDate(CurrentTimeNormalised);
+        CurrentTime24Hr = NormalisedTimeTo24HrTime(CurrentTimeNormalised);
 
         for (int i = 0; i < TimeManager.Instance.timeViews.Count; i++)
         {
@@ -113,7 +113,7 @@ public class TimeManager : MonoSingleton<TimeManager>
 
     public static void SetTimeFromDate(DateTime date, ManagedTimeView setBy = null)
     {
-        SetTimeFromNormalised(DateToNormailisedTime(date));
+        SetTimeFromNormalised(DateToNormailisedTime(date), setBy);
     }
 
     public static void SetTimeFromEvent(DEvent rEvent, bool useEndTime, ManagedTimeView setBy = null)
@@ -189,14 +189,15 @@ public class TimeManager : MonoSingleton<TimeManager>
     public static string Time24HrTo24HrString(double time24Hr)
     {
         // This is the fractional hour. Minutes are rounded up, so 13.51 gives ceil(30.6) = 31 and
-        // "13:31". Above 0.99 it shows the next full hour instead, so 13.995 gives "14:00" rather
-        // than a 60-minute reading.
+        // "13:31". Minutes that round up to 60 show the next full hour instead, so 13.99 gives
+        // "14:00" rather than a 60-minute reading.
         double numberOnly = time24Hr % 1;
+        float minutes = Mathf.Ceil((float)(numberOnly * 60));
 
-        if (numberOnly > 0.99f)
-            return string.Format("{0}:00", ((int)(time24Hr + 0.1f)).ToString("00"));
+        if (minutes >= 60)
+            return string.Format("{0}:00", ((int)time24Hr + 1).ToString("00"));
         else
-            return string.Format("{0}:{1}", ((int)time24Hr).ToString("00"), Mathf.Ceil((float)(numberOnly * 60)).ToString("00"));
+            return string.Format("{0}:{1}", ((int)time24Hr).ToString("00"), minutes.ToString("00"));
     }
 
     public static string NormalisedTimeToDateString()

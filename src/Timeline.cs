@@ -54,7 +54,7 @@ public class Timeline : ManagedTimeView
 				Destroy(activeSegment.gameObject);
 
 			// create correct prefab
-			activeSegment = ( battle == eBattle.fromeles ) ? Instantiate(FromelesSegments) as Transform : Instantiate(PozieresSegments) as Transform;
+			activeSegment = ( battle == eBattle.battleA ) ? Instantiate(FromelesSegments) as Transform : Instantiate(PozieresSegments) as Transform;
 			activeSegment.parent = segmentsContainer;
 			activeSegment.localPosition = Vector3.zero;
 			activeSegment.localScale = Vector3.one;

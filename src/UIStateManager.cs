@@ -104,7 +104,7 @@ public class UIStateManager : MonoSingleton<UIStateManager>
     /// <summary>
     /// Sets the state of a particular UI Element.
     /// </summary>
-    public static void SetUIElementActive(UIElement element, bool active, bool doTween, bool forceIfStateSame = false, bool ignoreCallbacks = false)
+    public static void SetUIElementActive(UIElement element, bool active = true, bool doTween = true, bool forceIfStateSame = false, bool ignoreCallbacks = false)
     {
         // Every lookup in this class throws if the element was never registered by Init.
         if (ignoreCallbacks)

@@ -456,13 +456,12 @@ public class UserProfile {
 
 		if (dioramas >= Data.diorama.Length) SetMedalUnlocked("medal_05");
 
-		// Compares against the full videoIndex, diorama videos included, unlike medal_06.
-		if (photos == Data.photo.Length && videos == Data.videoIndex.Length && diaries == Data.diary.Length && persons == totalPeople && models == Data.model.Length && dioramas == Data.diorama.Length) SetMedalUnlocked("medal_18");
+		if (photos == Data.photo.Length && videos == totalVideos && diaries == Data.diary.Length && persons == totalPeople && models == Data.model.Length && dioramas == Data.diorama.Length) SetMedalUnlocked("medal_18");
 	}
 
 	// CHAPTERS COMPLETE TRACKING BELOW
 	public void SetChapterWatched(Chapter chapter) {
-		if (Data.currentBattle == eBattle.Fromelles) {
+		if (Data.currentBattle == eBattle.battleA) {
 			UnityEngine.Debug.Log("<color=00C0FF>FROMELLES CHAPTER WATCHED:</color> " + chapter.ToString());
 			battleAChaptersWatched[chapter] = true;
 			// Compares the enum's integer values, so "furthest" depends on chapter numbering.
@@ -483,7 +482,7 @@ public class UserProfile {
 
 
 	public bool GetChapterWatched(Chapter chapter) {
-		if (Data.currentBattle == eBattle.Fromelles) {
+		if (Data.currentBattle == eBattle.battleA) {
 			if (battleAChaptersWatched.ContainsKey(chapter)) {
 				return battleAChaptersWatched[chapter];
 			}
@@ -498,7 +497,7 @@ public class UserProfile {
 
 
 	public bool GetIntroWatched() {
-		if (Data.currentBattle == eBattle.Fromelles) {
+		if (Data.currentBattle == eBattle.battleA) {
 			return battleAChaptersWatched[Chapter.Intro];
 		}
 		else {

@@ -17,8 +17,8 @@ namespace DataATypes {
 		};
 
 		/// <summary>
-		/// Fixed capacity of 1093 rows; the array is allocated up front and never resized here.
+		/// The sheet's 1093 rows are not in this source, so Init leaves the sheet empty.
 		/// </summary>
-		Scene5[] _rows = new Scene5[1093];
+		public void Init() { _rows = new Scene5[0]; }
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using DScene;
+using static DScene;
 
 namespace DataATypes {
     /// <summary>

@@ -60,7 +60,7 @@ namespace DataBTypes
 			/// the last row. The row is returned as object. A foreach over Scene3 casts each
 			/// element, and null slots pass that cast.
 			/// </summary>
-			public Object Current { get { return (t._rows[idx]); } }
+			public object Current { get { return (t._rows[idx]); } }
 		}
 
 		/// <summary>

@@ -1,0 +1,6 @@
+public enum GrowShrinkMode
+{
+	Start,
+	End,
+	Both
+}

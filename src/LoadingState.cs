@@ -1,0 +1,7 @@
+public enum LoadingState
+{
+	Unloaded,
+	Loading,
+	Loaded,
+	Unloading
+}

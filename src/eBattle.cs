@@ -1,0 +1,5 @@
+public enum eBattle
+{
+	battleA,
+	battleB
+}

@@ -1,0 +1,14 @@
+// Stand-in for UnityEngine.Handheld: full-screen movies print `[video] path` and return at once.
+namespace UnityEngine
+{
+	public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
+	public enum FullScreenMovieScalingMode { None = 0, AspectFit = 1, AspectFill = 2, Fill = 3 }
+
+	public static class Handheld
+	{
+		public static bool PlayFullScreenMovie(string path) { Player.Print("[video] " + path); return true; }
+		public static bool PlayFullScreenMovie(string path, Color bgColor) { return PlayFullScreenMovie(path); }
+		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { return PlayFullScreenMovie(path); }
+		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return PlayFullScreenMovie(path); }
+	}
+}
