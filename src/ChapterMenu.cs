@@ -67,7 +67,6 @@ public class ChapterMenu : MonoSingleton<ChapterMenu>
 			row.gameObject.AddComponent<UIMultiTargetButton>();
 		}
 		row.chapter = chapter;
-		row.Init();
 		displays.Add(row);
 	}
 
@@ -108,15 +107,18 @@ public class ChapterMenu : MonoSingleton<ChapterMenu>
 
 	public void EnableChapterMenu()
 	{
-		if (!UserProfileManager.IsCurrentProfileEmpty())
+		MonoSingleton<MapLayersAndLegend>.Instance.DisableLayersAndLegend();
+		UIStateManager.SetUIElementActive(UIElement.ChapterMenu, true);
+		// Rows are filled once the panel is active, as ChapterDisplay finds its button and
+		// sprites among the active children.
+		for (int i = 0; i < displays.Count; i++)
 		{
-			for (int i = 0; i < displays.Count; i++)
+			displays[i].Init();
+			if (!UserProfileManager.IsCurrentProfileEmpty())
 			{
 				displays[i].Refresh();
 			}
 		}
-		MonoSingleton<MapLayersAndLegend>.Instance.DisableLayersAndLegend();
-		UIStateManager.SetUIElementActive(UIElement.ChapterMenu, true);
 		Data.tracking.visit_chapters_panel.Track(Data.currentBattle.ToString(), "Open");
 		InputManager.RegisterBackButton(ProcessBackButton);
 	}

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -144,7 +145,7 @@ public class ProfileManagementScreen : MonoSingleton<ProfileManagementScreen>
 		{
 			messageLabel.text = "A name cannot contain a comma.";
 		}
-		else if (UserProfileManager.UserProfileExists(profileName))
+		else if (Array.Exists(UserProfileManager.GetKnownUserProfiles(), n => string.Equals(n, profileName, StringComparison.OrdinalIgnoreCase)))
 		{
 			messageLabel.text = "That name is already taken.";
 		}
