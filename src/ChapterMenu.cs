@@ -26,7 +26,7 @@ public class ChapterMenu : MonoSingleton<ChapterMenu>
 	/// <summary>
 	/// The chapter playing; Intro when none is.
 	/// </summary>
-	public static Chapter CurrentChapter { get; private set; }
+	public static Chapter CurrentChapter { get; private set; } = Chapter.Intro;
 
 	public bool IsPlayingOrPaused
 	{

@@ -146,7 +146,8 @@ public class UIWidget : UIRect
 	public int height { get { return mHeight; } set { mHeight = Math.Max(value, minHeight); MarkAsChanged(); } }
 	public Vector2 localSize { get { return new Vector2(mWidth, mHeight); } }
 	public UIPanel panel { get { return NGUITools.FindInParents<UIPanel>(gameObject); } }
-	public virtual Material material { get { return mMat; } set { mMat = value; } }
+	// Without its art (atlas or font) a widget draws with a blank material.
+	public virtual Material material { get { return mMat != null ? mMat : (mMat = new Material()); } set { mMat = value; } }
 
 	public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }
 

@@ -14,6 +14,8 @@ namespace UnityEngine
 		public static List<string> Output = new List<string>();
 		public static event Action OnFrame;
 		public static event Action OnReset;
+		// The host's lookup for tap arguments of the app's own data types (an id to the object).
+		public static Func<string, Type, object> Lookup;
 		internal static List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
 		internal static List<Invocation> invokes = new List<Invocation>();
 		internal static List<AsyncOperation> loads = new List<AsyncOperation>();
@@ -166,6 +168,7 @@ namespace UnityEngine
 				var c = gos.Select(g => g.GetComponent(t)).FirstOrDefault(x => x != null);
 				return c ?? (t == typeof(Transform) ? new GameObject(s).transform : new GameObject(s).AddComponent(t));
 			}
+			if (Lookup != null && !(typeof(IConvertible).IsAssignableFrom(t))) return Lookup(s, t) ?? throw new ArgumentException("no " + t.Name + " " + s);
 			return System.Convert.ChangeType(s, t, C);
 		}
 

@@ -9,7 +9,10 @@ namespace UnityEngine
 	public static class Resources
 	{
 		static Dictionary<string, Object> cache = new Dictionary<string, Object>();
-		internal static void Reset() { cache.Clear(); }
+		static Dictionary<string, Object[]> folders = new Dictionary<string, Object[]>();
+		// The host may supply what a folder holds (made once as assets, for LoadAll), the app's own being absent.
+		public static Func<string, Type, Object[]> supply;
+		internal static void Reset() { cache.Clear(); folders.Clear(); }
 
 		public static Object Load(string path)
 		{
@@ -28,9 +31,16 @@ namespace UnityEngine
 		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return Request(Load<T>(path)); }
 		public static ResourceRequest LoadAsync(string path, Type type) { return Request(Load(path, type)); }
 		static ResourceRequest Request(Object o) { return new ResourceRequest { asset = o, isDone = true, progress = 1 }; }
-		public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
-		public static Object[] LoadAll(string path) { return new Object[0]; }
-		public static Object[] LoadAll(string path, Type systemTypeInstance) { return new Object[0]; }
+		public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
+		public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
+		public static Object[] LoadAll(string path, Type systemTypeInstance)
+		{
+			string key = systemTypeInstance.FullName + ":" + path;
+			if (folders.TryGetValue(key, out var a) && a.All(o => o)) return a;
+			GameObject.assetMode++;
+			try { return folders[key] = (supply == null ? null : supply(path, systemTypeInstance)) ?? new Object[0]; }
+			finally { GameObject.assetMode--; }
+		}
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true, progress = 1 }; }
 		public static void UnloadAsset(Object assetToUnload) { }
 	}
