@@ -11,7 +11,7 @@ public static class Program
 	// The screen component that each UIState's object holds (MapScreen holds the map's own widgets).
 	static readonly Dictionary<UIElement, Type[]> screens = new Dictionary<UIElement, Type[]>
 	{
-		{ UIElement.MapScreen, new[] { typeof(Timeline), typeof(Compass) } },
+		{ UIElement.MapScreen, new[] { typeof(Compass) } },
 		{ UIElement.LoadingScreen, new[] { typeof(LoadingScreen) } },
 		{ UIElement.BurgerMenu, new[] { typeof(BurgerMenu) } },
 		{ UIElement.ChapterMenu, new[] { typeof(ChapterMenu) } },
@@ -21,7 +21,7 @@ public static class Program
 		{ UIElement.ProfileView, new[] { typeof(ProfileView) } },
 		{ UIElement.IndexMenu, new[] { typeof(IndexMenu) } },
 		{ UIElement.IndexViewer, new[] { typeof(IndexViewer) } },
-		{ UIElement.Achievements, new[] { typeof(AchievementsScreen) } },
+		{ UIElement.Achievements, new[] { typeof(AchievementsScreen), typeof(DragPanel) } },
 		{ UIElement.AchievementPopup, new[] { typeof(AchievementPopup) } },
 		{ UIElement.CampaignOverview, new[] { typeof(CampaignOverviewScreen) } },
 		{ UIElement.SettingsMenu, new[] { typeof(SettingsScreen) } },
@@ -53,6 +53,7 @@ public static class Program
 		var map = Resources.Load<GameObject>(name);
 		map.layer = Layers.Ground;
 		if (map.GetComponent<BoxCollider>() == null) map.AddComponent<BoxCollider>().size = new Vector3(4000, 1, 4000);
+		if (map.GetComponent<MapUnits>() == null) { map.AddComponent<MapUnits>(); Child<Transform>(map, "water"); }
 		return map;
 	}
 
@@ -107,10 +108,216 @@ public static class Program
 		Set(viewer, "nodes", Nodes(viewer.gameObject, IVLayoutTree.battleATreeCount));
 	}
 
+	// The map node prefab's collider and button; the media and profile viewers' page prefabs (in DetermineLayout's order),
+	// drag panels and page markers; the full-screen fade sprite.
+	static void MediaScreens(Camera world, UIRoot root)
+	{
+		var map = UnityEngine.Object.FindObjectOfType<MapNodeManager>();
+		map.worldCamera = world;
+		map.uiRoot = root;
+		map.prefab = Resources.Load<MapNode>("mapNode");
+		Child<BoxCollider2D>(map.prefab.gameObject, "collider");
+		Set(map.prefab, "profile", Child<UIMultiTargetButton>(map.prefab.gameObject, "profile").gameObject.AddComponent<UISprite>());
+		var diary = Resources.Load<MVLayoutDiary>("diaryPage");
+		diary.gameObject.AddComponent<AudioSource>();
+		var pages = new MediaLayoutItem[] { Resources.Load<MVLayoutProfile>("profilePage"), Resources.Load<MVLayoutModel>("modelPage"),
+			Resources.Load<MVLayoutVideo>("videoPage"), Resources.Load<MVLayoutPhoto>("photoPage"), diary, Resources.Load<DioramaViewer>("dioramaPage") };
+		foreach (var view in new MonoBehaviour[] { UnityEngine.Object.FindObjectOfType<MediaView>(), UnityEngine.Object.FindObjectOfType<ProfileView>() })
+		{
+			Set(view, "dragPanel", Child<DragPanel>(view.gameObject, "dragPanel"));
+			((DragPanel)view.GetType().GetField("dragPanel", Any).GetValue(view)).activeState = view.GetComponent<UIState>().state;
+			Set(view, "nodes", Nodes(view.gameObject, 20));
+			Set(view, "layoutTemplates", pages);
+		}
+		Child<UISprite>(root.gameObject, "FullScreenFade").gameObject.AddComponent<FullScreenFade>();
+		// The events bar's back is its state's back, a third of the screen wide (the bar takes touches right of it).
+		var bar = UnityEngine.Object.FindObjectOfType<ContextBar>();
+		bar.GetComponent<UIState>().back.width = 340;
+		Set(bar, "panelBack", bar.GetComponent<UIState>().back);
+	}
+
+	// The map panel's layer and diorama buttons (tap layerN/ or dioramaN/MapLayerButton.Selected) and the map overlays; the
+	// diorama page's audio, drag area, label template, timeline of six stops, periscope window; the diorama camera; each
+	// 3D diorama prefab carrying its Diorama: six markers, camera paths between them, an intro path; narration clips 20 s.
+	static void Dioramas(Camera map)
+	{
+		var panel = UnityEngine.Object.FindObjectOfType<MapLayersAndLegend>();
+		var overlays = new GameObject("MapLayers", typeof(MapLayers)).GetComponent<MapLayers>();
+		overlays.overlayObjects = new GameObject[(int)MapLayers.eMap.MAX];
+		var buttons = new MapLayerButton[overlays.overlayObjects.Length];
+		var state = panel.GetComponent<UIState>();
+		state.container = Child<TweenPosition>(panel.gameObject, "panel").gameObject;
+		var lists = new[] { "layersContainer", "legendContainer", "dioramasContainer" }.Select(n => { var g = Child<Transform>(state.container, n).gameObject; Set(panel, n, g); return g; }).ToArray();
+		for (int i = 0; i < buttons.Length; i++)
+		{
+			overlays.overlayObjects[i] = Child<Transform>(overlays.gameObject, ((MapLayers.eMap)i).ToString()).gameObject;
+			(buttons[i] = Child<MapLayerButton>(lists[0], "layer" + i)).index = i;
+		}
+		Set(panel, "layerButtons", buttons);
+		// The media view's tween outside its container: a reverse left pending by a hide without tween would
+		// otherwise finish (and hide the view again) when ShowIndexData turns the container on by itself.
+		var media = UnityEngine.Object.FindObjectOfType<MediaView>().GetComponent<UIState>();
+		media.tween = Child<TweenPosition>(media.transform.parent.gameObject, "MediaViewTween");
+		var page = Resources.Load<DioramaViewer>("dioramaPage");
+		page.gameObject.layer = Layers.UI;
+		page.mapCamera = map;
+		page.dragCollider = page.gameObject.AddComponent<BoxCollider2D>();
+		((BoxCollider2D)page.dragCollider).size = new Vector2(1024, 768);
+		Set(page, "audio", new[] { Child<AudioSource>(page.gameObject, "ambient"), Child<AudioSource>(page.gameObject, "narration") });
+		page.annotationBase = Child<UIDioramaMarker>(page.gameObject, "annotationBase").transform;
+		page.annotationBase.gameObject.AddComponent<UIPanel>();
+		var timeline = Child<DioramaTimeline>(page.gameObject, "timeline");
+		timeline.uiRoot = Child<Transform>(timeline.gameObject, "uiRoot").gameObject;
+		var bar = Child<UISprite>(timeline.uiRoot, "bar");
+		bar.width = 800;
+		timeline.slider = bar.gameObject.AddComponent<UISlider>();
+		timeline.slider.backgroundWidget = bar;
+		timeline.slider.thumb = (timeline._scrubber = Child<DioramaTimelineScrubber>(timeline.uiRoot, "scrubber")).transform;
+		timeline._scrubber.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(60, 60);
+		timeline._scrubber.gameObject.AddComponent<UISprite>().depth = 2;
+		timeline.nodes = new Transform[6];
+		for (int i = 0; i < 6; i++)
+		{
+			var node = Child<DioramaTimelineNode>(timeline.uiRoot, "node" + i);
+			node.index = i;
+			node.sliderValue = i * 0.2f;
+			node.transform.localPosition = new Vector3(-400 + 160 * i, 0, 0);
+			node.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(40, 40);
+			timeline.nodes[i] = node.transform;
+		}
+		var periscope = Child<PeriscopeViewer>(page.gameObject, "periscope");
+		periscope.transform.localPosition = new Vector3(-300, 200, 0);
+		periscope.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(400, 300);
+		periscope.gameObject.AddComponent<UITexture>().depth = 1;
+		new GameObject("DioramaCamera", typeof(Camera), typeof(DioramaCamera));
+		for (int k = 0; k < Data.diorama.Length; k++)
+		{
+			var d = Data.diorama[k];
+			var item = Child<MapLayerButton>(lists[2], "diorama" + k);
+			item.buttonType = MapLayerButton.MapLayerButtonType.Diorama;
+			item.index = k;
+			var prefab = d.isVideo ? null : Resources.Load<GameObject>(ToolsData.GetPath(d.url));
+			if (prefab == null || prefab.GetComponent<Diorama>() != null) continue;
+			var dio = prefab.AddComponent<Diorama>();
+			dio.dataID = d.id;
+			dio.annotationRoot = Child<Transform>(prefab, "annotations");
+			dio.cameraSplines = new CurvySpline[5];
+			for (int i = 0; i < 6; i++)
+			{
+				Child<AnnotationMarker>(dio.annotationRoot.gameObject, "marker" + i).transform.localPosition = new Vector3(i * 10 - 25, 2, 0);
+				if (i < 5) dio.cameraSplines[i] = Child<CurvySpline>(prefab, "path" + i);
+				if (i < 5) dio.cameraSplines[i].Add(new Vector3(i * 10 - 25, 6, -15), new Vector3(i * 10 - 15, 6, -15));
+			}
+			(dio.introSpline = Child<CurvySpline>(prefab, "intro")).Add(new Vector3(-25, 9, -19), new Vector3(-25, 6, -15));
+			foreach (DAnnotation a in d.annotations) Resources.Load<AudioClip>(ToolsData.GetPath(a.audioURL)).samples = 20 * 44100;
+		}
+	}
+
+	// The map's menu button (tap menuButton/UIButton.OnClick); the burger menu's options (tap <name>Option/BurgerMenuOption.Select);
+	// the 18 medal tiles; the drag panels of overview and credits; the overview's end links (tap EndOverviewComponent.LinkPressed N);
+	// the credits label (sized to its text) and underline prefabs; three help pages.
+	static void Menus(GameObject mapScreen)
+	{
+		var burger = UnityEngine.Object.FindObjectOfType<BurgerMenu>();
+		Child<UIButton>(mapScreen, "menuButton").onClick.Add(new EventDelegate(burger.EnableBurgerMenu));
+		(burger.backPanel = Child<UISprite>(burger.gameObject, "backPanel")).width = 600;
+		foreach (BurgerOption o in Enum.GetValues(typeof(BurgerOption)))
+		{
+			string name = o == BurgerOption.Campaign ? "mapOption" : o == BurgerOption.Indexes ? "indexOption" : char.ToLower(o.ToString()[0]) + o.ToString().Substring(1) + "Option";
+			var option = Child<BurgerMenuOption>(burger.gameObject, name);
+			option.option = o;
+			if (typeof(BurgerMenu).GetField(name, Any) != null) Set(burger, name, option);
+		}
+		var achievements = UnityEngine.Object.FindObjectOfType<AchievementsScreen>();
+		Set(achievements, "medals", Enumerable.Range(1, Data.medals.Length).Select(i => Child<Medal>(achievements.gameObject, "medal_" + i.ToString("00"))).ToArray());
+		var overview = UnityEngine.Object.FindObjectOfType<CampaignOverviewScreen>();
+		var overviewPanel = Child<DragPanel>(overview.gameObject, "panel");
+		overviewPanel.activeState = UIElement.CampaignOverview;
+		Set(overview, "panel", overviewPanel);
+		var end = Resources.Load<EndOverviewComponent>("endPrefab");
+		Set(end, "titles", Enumerable.Range(1, Data.campaign.Length - 1).Select(i => Child<UILabel>(end.gameObject, i.ToString())).ToArray());
+		Set(end, "subTitles", Enumerable.Range(1, Data.campaign.Length - 1).Select(i => Child<UILabel>(end.gameObject, "subTitle" + i)).ToArray());
+		Set(overview, "endPrefab", end);
+		var credits = UnityEngine.Object.FindObjectOfType<CreditsScreen>();
+		var creditsPanel = Child<DragPanel>(credits.gameObject, "panel");
+		creditsPanel.activeState = UIElement.Credits;
+		Set(credits, "panel", creditsPanel);
+		var underline = Resources.Load<CreditsButton>("underline");
+		underline.gameObject.AddComponent<UISprite>();
+		underline.gameObject.AddComponent<BoxCollider2D>();
+		underline.gameObject.AddComponent<ButtonColorTween>();
+		underline.gameObject.AddComponent<UIMultiTargetButton>();
+		Set(credits, "underlinePrefab", underline);
+		var label = Resources.Load<UILabel>("creditsLabel");
+		label.overflowMethod = UILabel.Overflow.ResizeFreely;
+		Set(credits, "labelPrefab", label);
+		// The full-screen screens hide the map once they are in (its camera stops; the burger's Campaign brings it back); their menu buttons.
+		foreach (var state in UnityEngine.Object.FindObjectsOfType<UIState>())
+			if (new[] { UIElement.Achievements, UIElement.IndexMenu, UIElement.CampaignOverview, UIElement.SettingsMenu, UIElement.Credits }.Contains(state.state))
+			{
+				Set(state, "PostSetOnActivate", new[] { new UIStateActivation { state = UIElement.MapScreen, playTween = false } });
+				Child<UIButton>(state.gameObject, "menuButton").onClick.Add(new EventDelegate(burger.EnableBurgerMenu));
+			}
+		var help = UnityEngine.Object.FindObjectOfType<HelpScreen>();
+		Set(help, "pages", Enumerable.Range(1, 3).Select(i => Child<Transform>(help.gameObject, "page" + i).gameObject).ToArray());
+	}
+
+	// The map screen's chapters and pause buttons (tap chaptersButton/UIButton.OnClick); the arrow and line prefabs with
+	// the child that builds the spline's mesh and the arrow's head and tail meshes.
+	static void Chapters(GameObject mapScreen)
+	{
+		var menu = UnityEngine.Object.FindObjectOfType<ChapterMenu>();
+		Child<UIButton>(mapScreen, "chaptersButton").onClick.Add(new EventDelegate(menu.ToggleChapterMenu));
+		var pause = Child<UIButton>(mapScreen, "pauseButton");
+		pause.onClick.Add(new EventDelegate(menu.PauseResumeChapter));
+		Set(menu, "pauseButton", pause.gameObject);
+		Set(menu, "pauseLabel", Child<UILabel>(pause.gameObject, "label"));
+		var assets = new GameObject("Assets").AddComponent<Assets>();
+		var arrow = Resources.Load<ArrowSpline>("arrow");
+		foreach (var end in new[] { "headTransform", "tailTransform" })
+		{
+			var t = Child<Transform>(arrow.gameObject, end);
+			Child<MeshRenderer>(t.gameObject, "mesh");
+			Set(arrow, end, t);
+		}
+		Set(assets, "arrowPrefab", arrow);
+		var line = Resources.Load<LineSpline>("line");
+		line.materialDottedLine = Resources.Load<Material>("dottedLine");
+		Set(assets, "linePrefab", line);
+		foreach (var spline in new CurvySpline[] { arrow, line })
+			Child<MeshRenderer>(spline.gameObject, "mesh").gameObject.AddComponent<SplinePathMeshBuilder>();
+	}
+
 	static void MainScene()
 	{
+		// Main and the time views first: Main starts the loading, and the timeline's slider notifies the views it initialises before it.
+		var main = new GameObject("Main").AddComponent<Main>();
+		main.battleAMapPrefab = MapPrefab("battleAMap");
+		main.battleBMapPrefab = MapPrefab("battleBMap");
+		main.debugFeatures = new GameObject("DebugFeatures", typeof(DebugChapters), typeof(DebugCamera), typeof(DebugScenes),
+			typeof(DebugPerformance), typeof(DebugUserProfile), typeof(GetCoordinates), typeof(GetMapNodeInfo),
+			typeof(DebugDataOptions), typeof(UserProfileTest), typeof(FPS));
+		new GameObject("MapNodeManager", typeof(MapNodeManager));
+		var sky = new GameObject("SkyBox", typeof(SkyBox)).GetComponent<SkyBox>();
+		Child<Camera>(sky.gameObject, "SkyCamera");
+		sky.Moon = Child<Transform>(sky.gameObject, "Moon");
+		sky.Fade = Child<Transform>(sky.gameObject, "Fade");
+		Child<MeshRenderer>(sky.Moon.gameObject, "Mesh");
+		Child<MeshRenderer>(sky.Fade.gameObject, "Mesh");
+		sky.textures = new Texture[7];
+		for (int i = 0; i < 7; i++) sky.textures[i] = new Texture2D(0, 0) { name = "sky" + i };
+		sky.curveTimeRemap = new AnimationCurve(new Keyframe(0, 0, 1, 1), new Keyframe(1, 1, 1, 1));
+		var destruction = new GameObject("MapDestructionStates", typeof(MapDestructionStates)).GetComponent<MapDestructionStates>();
+		destruction.states = new[] { Child<Transform>(destruction.gameObject, "State0").gameObject };
+		destruction.stateTimes = new[] { 0f };
 		var camera = MainCamera(typeof(CameraControlSimple));
-		camera.transform.position = new Vector3(0, 200, -300);
+		camera.transform.position = new Vector3(154.4f, 12.7f, 198.9f);
+		camera.transform.eulerAngles = new Vector3(20.3f, 277.6f, 0);
+		var control = camera.GetComponent<CameraControlSimple>();
+		control.safeArea = new Rect(-300, -300, 900, 900);
+		control.safeHeight = 300;
+		control.fromllesCameraSettings = control.pozieresCameraSettings = new CameraControlSimple.BattleCameraSettings { introPos = new Vector3(150, 250, 0),
+			introEuler = new Vector3(60, 270, 0), posA = new Vector3(154.4f, 12.7f, 198.9f), eulerA = new Vector3(20.3f, 277.6f, 0), posB = new Vector3(280, 114, 158), eulerB = new Vector3(53, 270, 0) };
 		camera.AddComponent<CameraUpdaterManager>();
 		var ui = new GameObject("UI Root", typeof(UIRoot));
 		ui.layer = Layers.UI;
@@ -120,6 +327,9 @@ public static class Program
 		uiCamera.transform.parent = ui.transform;
 		uiCamera.GetComponent<Camera>().orthographic = true;
 		uiCamera.GetComponent<Camera>().orthographicSize = 1;
+		uiCamera.GetComponent<Camera>().cullingMask = 1 << Layers.UI;
+		uiCamera.GetComponent<Camera>().nearClipPlane = -10;
+		uiCamera.GetComponent<Camera>().farClipPlane = 10;
 		foreach (var screen in screens)
 		{
 			var go = new GameObject(screen.Key.ToString(), typeof(UIPanel), typeof(TweenPosition));
@@ -135,13 +345,23 @@ public static class Program
 			{
 				var c = go.AddComponent(t);
 				if (c is BuildContextItems) ((BuildContextItems)c).enabled = false;
+				if (c is DragPanel) ((DragPanel)c).activeState = screen.Key;
 				foreach (var f in t.GetFields(Any)) if (f.FieldType == typeof(UIState)) f.SetValue(c, state);
 			}
 		}
-		var timeline = UnityEngine.Object.FindObjectOfType<Timeline>();
-		Child<UILabel>(timeline.gameObject, "FPS").gameObject.AddComponent<DisplayFps>();
-		var slider = timeline.gameObject.AddComponent<UISlider>();
+		var mapScreen = UnityEngine.Object.FindObjectOfType<Compass>().gameObject;
+		Child<UILabel>(mapScreen, "FPS").gameObject.AddComponent<DisplayFps>();
+		var slider = Child<UISlider>(mapScreen, "Timeline");
+		var timeline = slider.gameObject.AddComponent<Timeline>();
+		slider.value = 0;
 		slider.onChange.Add(new EventDelegate(timeline.SliderChanged));
+		// The time bar along the bottom and its handle (a press on it drags the time).
+		(slider.backgroundWidget = Child<UISprite>(slider.gameObject, "bar")).width = 800;
+		slider.transform.localPosition = new Vector3(-50, -330, 0);
+		timeline.timelineHandle = Child<TimelineHandle>(slider.gameObject, "handle");
+		Set(timeline.timelineHandle, "slider", slider);
+		slider.thumb = timeline.timelineHandle.transform;
+		timeline.timelineHandle.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(60, 60);
 		var layers = UnityEngine.Object.FindObjectOfType<MapLayersAndLegend>();
 		foreach (var name in new[] { "mapsButton", "legendButton", "dioramasButton" })
 		{
@@ -151,25 +371,13 @@ public static class Program
 			typeof(MapLayersAndLegend).GetField(name, Any).SetValue(layers, button);
 		}
 		IndexPages(UnityEngine.Object.FindObjectOfType<IndexMenu>(), UnityEngine.Object.FindObjectOfType<IndexViewer>());
-		var main = new GameObject("Main").AddComponent<Main>();
-		main.battleAMapPrefab = MapPrefab("battleAMap");
-		main.battleBMapPrefab = MapPrefab("battleBMap");
-		main.debugFeatures = new GameObject("DebugFeatures", typeof(DebugChapters), typeof(DebugCamera), typeof(DebugScenes),
-			typeof(DebugPerformance), typeof(DebugUserProfile), typeof(GetCoordinates), typeof(GetMapNodeInfo),
-			typeof(DebugDataOptions), typeof(UserProfileTest));
-		new GameObject("MapNodeManager", typeof(MapNodeManager));
-		var sky = new GameObject("SkyBox", typeof(SkyBox)).GetComponent<SkyBox>();
-		Child<Camera>(sky.gameObject, "SkyCamera");
-		sky.Moon = Child<Transform>(sky.gameObject, "Moon");
-		sky.Fade = Child<Transform>(sky.gameObject, "Fade");
-		Child<MeshRenderer>(sky.Moon.gameObject, "Mesh");
-		Child<MeshRenderer>(sky.Fade.gameObject, "Mesh");
-		sky.textures = new Texture[7];
-		for (int i = 0; i < 7; i++) sky.textures[i] = new Texture2D(0, 0) { name = "sky" + i };
-		sky.curveTimeRemap = new AnimationCurve(new Keyframe(0, 0, 1, 1), new Keyframe(1, 1, 1, 1));
-		var destruction = new GameObject("MapDestructionStates", typeof(MapDestructionStates)).GetComponent<MapDestructionStates>();
-		destruction.states = new[] { Child<Transform>(destruction.gameObject, "State0").gameObject };
-		destruction.stateTimes = new[] { 0f };
+		MediaScreens(camera.GetComponent<Camera>(), ui.GetComponent<UIRoot>());
+		var overview = UnityEngine.Object.FindObjectOfType<CampaignOverviewScreen>();
+		Set(overview, "overviewMap", Child<TweenPosition>(overview.gameObject, "overviewMap").gameObject);
+		Set(overview, "nodes", Nodes(overview.gameObject, Data.campaign.Length));
+		Dioramas(camera.GetComponent<Camera>());
+		Menus(mapScreen);
+		Chapters(mapScreen);
 	}
 
 	// The ripped event cards, built offline from the events: one a event in time order, stacked downward, a hit area an asset.
@@ -192,8 +400,16 @@ public static class Program
 		return items.ToArray();
 	}
 
+	// A tap argument naming a data row (what a card's hit area hands on): the event or asset with that id.
+	static object Item(string id, Type type)
+	{
+		var tables = new System.Collections.IEnumerable[] { Data.events, Data.people, Data.photo, Data.diary, Data.model, Data.videoIndex, Data.videos, Data.diorama };
+		return tables.SelectMany(t => t.Cast<DItem>()).FirstOrDefault(i => i.id == id && type.IsInstanceOfType(i));
+	}
+
 	public static void RegisterScenes()
 	{
+		Player.Lookup = Item;
 		Resources.supply = Supply;
 		LayerMask.Register(Layers.ModelUI, "ModelUI");
 		LayerMask.Register(Layers.Diorama, "Diorama");

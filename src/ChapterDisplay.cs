@@ -48,7 +48,7 @@ public class ChapterDisplay : MonoBehaviour
 				}
 				this.titleLabel.text = Data.chapters[(int)this.chapter].name;
 				// Strips the year so only the day and month show.
-				string normalisedTime = Data.chapters[(int)this.chapter].time.Replace("/1916", string.Empty);
+				string normalisedTime = Data.chapters[(int)this.chapter].time.Replace("/1917", string.Empty);
 				this.timeLabel.text = normalisedTime;
 			}
 		}

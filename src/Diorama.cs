@@ -67,7 +67,8 @@ public class Diorama : MonoBehaviour
         // destroyed here explicitly.
         foreach (AnnotationMarker marker in annotations)
         {
-            Destroy(marker.labelObject.gameObject);
+            // The last marker gets no label (DioramaViewer.LoadData), so it has none to destroy.
+            if (marker.labelObject != null) Destroy(marker.labelObject.gameObject);
         }
 
         System.GC.Collect();

@@ -280,9 +280,8 @@ public class DragPanel : MonoBehaviour
 
     public void SetSwipeToClose(bool swipeLeft, Action callback)
     {
-        swipeToClose = swipeLeft;
-        // A left swipe needs negative x travel. swipeLeft also turns tracking on, so passing false
-        // turns swipe-close off.
+        swipeToClose = true;
+        // A left swipe needs negative x travel, a right swipe positive.
         swipeCloseFactor = swipeLeft ? -1 : 1;
         SwipeCloseCallback = callback;
     }

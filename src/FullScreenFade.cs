@@ -19,7 +19,7 @@ public class FullScreenFade : MonoSingleton<FullScreenFade>
 
     private bool fadingOut;
 
-    private string videoPath;
+    private string videoPath = string.Empty;
     private Action videoFinishedCallback;
 
     void Start()

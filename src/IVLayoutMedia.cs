@@ -47,7 +47,8 @@ public class IVLayoutMedia : IVLayoutItem
         List<DVideoIndex> videoEntries = new List<DVideoIndex>(Data.videoIndex.Length);
         foreach (DVideoIndex video in Data.videoIndex)
         {
-            videoEntries.Add(video);
+            // Skip diorama videos.
+            if (video.category != "Diorama") videoEntries.Add(video);
         }
         string category = string.Empty;
         int iOffset = 0;
@@ -56,12 +57,6 @@ public class IVLayoutMedia : IVLayoutItem
 
         for (int i = 0; i < videoEntries.Count; i++)
         {
-            // Skip diorama videos.
-            if (videoEntries[i].category == "Diorama")
-            {
-                continue;
-            }
-
             // Always true inside this loop, since the loop only runs when there are entries.
             if (Data.videoIndex.Length > 0)
             {
@@ -100,8 +95,7 @@ public class IVLayoutMedia : IVLayoutItem
                 tempVideo.Init(videoEntries[i]);
                 components.Add(tempVideo);
 
-                // Uses the raw index, so skipped diorama entries near the end can make the dots
-                // hide on the wrong items.
+                // The last two videos hide their dots.
                 if (i >= videoEntries.Count - 2)
                 {
                     tempVideo.HideDots();

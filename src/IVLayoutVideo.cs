@@ -132,7 +132,7 @@ public class IVLayoutVideo : IVLayoutItem
         MonoSingleton<IndexViewer>.Instance.OpenProfileViewFromIndex(data as DPeople);
     }
 
-    public void GoToTranscript(DItem data)
+    public static void GoToTranscript(DItem data)
     {
         Application.OpenURL((data as DVideoIndex).transcript);
         // Tracks the visit after the link is handed to the OS.

@@ -43,7 +43,7 @@ public class IVVideoComponent : IVHeadingComponent
 
 	public void GoToTranscript ()
 	{
-		(IndexViewer.Instance.Layout as IVLayoutVideo).GoToTranscript(DataItem);
+		IVLayoutVideo.GoToTranscript(DataItem);
 	}
 	
 	public override void GoToBiography ()

@@ -227,9 +227,9 @@ public class Main : MonoSingleton<Main>
 
 		StorySceneManager.Reset();
 
-		// The story-of-the-day popup opens only when neither the index menu nor the campaign
-		// overview is showing.
-		if( !IndexMenu.Instance.gameObject.activeInHierarchy && !CampaignOverviewScreen.Instance.gameObject.activeInHierarchy )
+		// The story-of-the-day popup opens after loading (every screen is up while it loads), else only
+		// when neither the index menu nor the campaign overview is showing.
+		if( UIStateManager.IsUIElementVisible(UIElement.LoadingScreen) || !IndexMenu.Instance.gameObject.activeInHierarchy && !CampaignOverviewScreen.Instance.gameObject.activeInHierarchy )
 		{
 			StoryOfDayPopup.OpenStoryOfDayMenu();
 		}

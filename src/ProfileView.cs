@@ -357,7 +357,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 	{
 		if (Settings.DebugMode)
 		{
-			if (this.layouts == null || this.layouts.Count == 0 || !UIStateManager.IsUIElementVisible(UIElement.MediaView))
+			if (this.layouts == null || this.layouts.Count == 0 || !UIStateManager.IsUIElementVisible(UIElement.ProfileView))
 			{
 				return;
 			}

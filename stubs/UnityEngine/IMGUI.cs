@@ -3,21 +3,24 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	// What OnGUI drew in the last frame, one line per control; host clicks a button by its text.
+	// What OnGUI drew in the last frame, one line per control; host clicks a button by its text (the nth of equal texts as "text#n").
 	public static class GUIRecord
 	{
 		static List<string> current = new List<string>();
 		public static List<string> LastFrame = new List<string>();
 		static string pending, active;
+		static Dictionary<string, int> seen = new Dictionary<string, int>();
 		static GUIRecord() { Player.OnReset += () => { current = new List<string>(); LastFrame = new List<string>(); pending = active = null; }; }
-		public static void BeginFrame() { current = new List<string>(); active = pending; pending = null; }
+		public static void BeginFrame() { current = new List<string>(); seen.Clear(); active = pending; pending = null; }
 		public static void EndFrame() { LastFrame = current; active = null; }
 		public static void Click(string text) { pending = text; }
 		internal static void Add(string kind, string text) { current.Add(string.IsNullOrEmpty(text) ? "[" + kind + "]" : "[" + kind + "] " + text); }
 		internal static bool Button(string text)
 		{
-			Add("button", text);
-			if (active == null || active != text || !GUI.enabled) return false;
+			seen.TryGetValue(text ?? "", out int n);
+			seen[text ?? ""] = ++n;
+			Add("button", n > 1 ? text + "#" + n : text);
+			if (active == null || (active != text && active != text + "#" + n) || !GUI.enabled) return false;
 			active = null;
 			return true;
 		}

@@ -53,7 +53,7 @@ namespace UnityEngine
 		public static Vector3 mousePosition { get { return mouse; } }
 		static bool Finger(TouchPhase? p) { return cur.Length > 0 && (p == null ? cur[0].phase != TouchPhase.Ended && cur[0].phase != TouchPhase.Canceled : cur[0].phase == p); }
 		public static bool GetMouseButton(int button) { return button == 0 && Finger(null); }
-		public static bool GetMouseButtonDown(int button) { return button == 0 && Finger(TouchPhase.Began); }
+		public static bool GetMouseButtonDown(int button) { return button == 0 && Finger(TouchPhase.Began) || down.Contains(KeyCode.Mouse0 + button); }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && Finger(TouchPhase.Ended); }
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }

@@ -133,9 +133,10 @@ namespace UnityEngine
 			if (slash >= 0) { obj = spec.Substring(0, slash); spec = spec.Substring(slash + 1); dot = spec.LastIndexOf('.'); }
 			if (dot < 0) { Print("[tap] expected Class.Method: " + spec); return null; }
 			string cls = spec.Substring(0, dot), method = spec.Substring(dot + 1);
-			var found = GameObject.all.Where(g => g.InScene && g.activeInHierarchy && (obj == null || g.name == obj || PathOf(g).EndsWith("/" + obj)))
+			// An active component first; else a closed screen's (a button's target may sit in a hidden screen, as the events bar's does).
+			var found = GameObject.all.Where(g => g.InScene && (obj == null || g.name == obj || PathOf(g).EndsWith("/" + obj))).OrderBy(g => !g.activeInHierarchy)
 				.SelectMany(g => g.comps.ToArray()).Where(c => !c.destroyed && (c.GetType().Name == cls || c.GetType().FullName == cls)).ToList();
-			var comp = found.FirstOrDefault(c => !(c is Behaviour b) || b.enabled) ?? found.FirstOrDefault();
+			var comp = found.FirstOrDefault(c => c.gameObject.activeInHierarchy && (!(c is Behaviour b) || b.enabled)) ?? found.FirstOrDefault();
 			if (comp == null) { Print("[tap] no active " + cls + (obj == null ? "" : " on " + obj)); return null; }
 			MethodInfo m = null;
 			for (var t = comp.GetType(); m == null && t != null; t = t.BaseType)

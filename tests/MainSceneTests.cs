@@ -1,0 +1,123 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class MainSceneTests
+{
+	// From scene 0 into the main scene, a new profile made and the story of the day closed: the map to explore.
+	static void Explore(eBattle battle = eBattle.battleA)
+	{
+		Game.StartMain(battle);
+		Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "wait 1", "tap StoryOfDayPopup.Explore", "wait 1");
+	}
+
+	static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+	[Fact]
+	public void MainSceneLoadsTheBattleAndHoldsTheLoadingScreenUntilAProfileIsChosen()
+	{
+		Game.StartMain();
+		Assert.DoesNotContain(Player.Output, l => l.StartsWith("[exception]"));
+		Assert.Contains("[analytics] quality settings {battlefield=battleA, memoryamount=2048, qualitysettings=2}", Player.Output);
+		Assert.Contains("[analytics] loading screen {battlefield=battleA} timed", Player.Output);
+		Assert.Contains("[analytics] end loading screen {battlefield=battleA}", Player.Output);
+		Assert.Contains("[audio] play MusicInAppAmbience", Player.Output);
+		Assert.True(UIStateManager.IsUIElementVisible(UIElement.LoadingScreen));
+		Assert.False(UIStateManager.IsUIElementVisible(UIElement.MapScreen));
+		Assert.Equal("NEW PROFILE", Label("_ProfileManagementScreen/titleLabel"));
+		Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "wait 2");
+		Assert.False(UIStateManager.IsUIElementVisible(UIElement.LoadingScreen));
+		Assert.True(UIStateManager.IsUIElementVisible(UIElement.MapScreen));
+		Assert.Equal(Settings.battleAStartDate, TimeManager.firstDate);
+	}
+
+	[Fact]
+	public void ACreatedProfileIsSavedAndGreetedAfterARestart()
+	{
+		Explore();
+		Game.StartMain(keepPrefs: true);
+		Assert.Contains("[analytics] profile - returning user {battlefield=battleA}", Player.Output);
+		Assert.Equal("WELCOME BACK, TOM", Label("_ProfileManagementScreen/titleLabel"));
+		Assert.Equal("Tom", UserProfileManager.GetCurrentUserProfile().ProfileName);
+		Game.Run("tap ProfileManagementScreen.LogOut");
+		Assert.True(UserProfileManager.IsCurrentProfileEmpty());
+		Assert.Equal("CHANGE PROFILE", Label("_ProfileManagementScreen/titleLabel"));
+	}
+
+	[Theory]
+	[InlineData("  ", "Please enter a name.")]
+	[InlineData("tom", "That name is already taken.")]
+	[InlineData("a,b", "A name cannot contain a comma.")]
+	public void AnEmptyTakenOrCommaNameIsRefused(string name, string message)
+	{
+		Explore();
+		Game.Run("tap ProfileManagementScreen.OpenProfileManagementScreen false", "tap ProfileManagementScreen.ShowCreatePage");
+		ProfileManagementScreen.Instance.CreateProfile(name);
+		Assert.Equal(message, Label("_ProfileManagementScreen/messageLabel"));
+		Assert.Single(UserProfileManager.GetKnownUserProfiles());
+	}
+
+	[Fact]
+	public void StoryOfTheDayShowsItsCopyAndExploreClosesIt()
+	{
+		Game.StartMain();
+		Assert.Contains("[analytics] story of the day popup {battlefield=battleA}", Player.Output);
+		Assert.Equal(Data.copy["copy_storyOfTheDay"].title, Label("_StoryOfDayPopup/titleLabel"));
+		Assert.Equal(Data.copy["copy_storyPopup_explore"].description, Label("_StoryOfDayPopup/exploreLabel"));
+		string printed = Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "tap StoryOfDayPopup.Explore", "wait 1");
+		Assert.Contains("[analytics] explore {battlefield=battleA}", printed);
+		Assert.False(StoryOfDayPopup.Instance.IsOpen);
+		Assert.Null(GameObject.Find("_StoryOfDayPopup/titleLabel"));
+	}
+
+	[Fact]
+	public void TheMapCameraPansZoomsTiltsFliesAndResetsFromTheCompass()
+	{
+		Explore();
+		var cam = Camera.main.transform;
+		Vector3 start = cam.position;
+		Game.Run("drag 1024 400 1024 200 0.5", "wait 1");
+		Assert.True(Vector3.Distance(cam.position, start) > 3 && cam.position.y == start.y);
+		float y = cam.position.y;
+		Game.Run("drag 900 400 700 400 0.5 1150 400 1350 400", "wait 1");
+		Assert.True(cam.position.y < y);
+		Game.Run("drag 900 400 900 600 0.5 1150 400 1150 600", "wait 1");
+		Assert.True(cam.eulerAngles.x > 40);
+		Assert.Contains("[log] Double tap location", Game.Run("drag 1024 300 1024 300 0.02", "drag 1024 300 1024 300 0.02", "wait 3"));
+		Assert.Contains("[analytics] compass {battlefield=battleA}", Game.Run("tap Compass.ToggleCompass", "wait 2"));
+		Assert.Equal(new Vector3(280, 114, 158), cam.position);
+	}
+
+	[Fact]
+	public void DraggingTheTimeHandleMovesTheTimeAndItsLabel()
+	{
+		Explore();
+		Game.Run("drag 124 108 524 108 1", "wait 1");
+		Assert.Equal(0.25, TimeManager.CurrentTimeNormalised, 2);
+		Assert.Equal("12:00", Timeline.Instance.timeLabel.text);
+		Assert.Equal(0.25f, Game.Find<UISlider>().value, 2);
+	}
+
+	[Fact]
+	public void SwitchingTheBattleLoadsTheOtherBattlesDataMapAndDates()
+	{
+		Explore();
+		string printed = Game.Run("tap Main.StartSwitchBattlefield", "wait 3");
+		Assert.Equal(eBattle.battleB, Data.currentBattle);
+		Assert.Equal(Settings.battleBStartDate, TimeManager.firstDate);
+		Assert.Contains("[log] REBUILD UI/ContextItemLayouts/Ripped/Pozieres/", printed);
+		Assert.Contains("[analytics] story of the day popup {battlefield=battleB}", printed);
+		Assert.True(UIStateManager.IsUIElementVisible(UIElement.MapScreen));
+		Assert.Equal(new[] { "MapScreen" }, UnityEngine.Object.FindObjectsOfType<UIState>().Where(s => s.IsVisible).Select(s => s.state.ToString()));
+	}
+
+	[Fact]
+	public void TheHomeButtonLoadsTheHomeScene()
+	{
+		Explore(eBattle.battleB);
+		string printed = Game.Run("tap Main.LoadHomeScreen", "wait 1");
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.True(Game.Find<HomeSceneController>() != null);
+		Assert.Contains("[analytics] home screen {battlefield=battleB}", printed);
+	}
+}
