@@ -109,7 +109,7 @@ public static class Program
 	}
 
 	// The map node prefab's collider and button; the media and profile viewers' page prefabs (in DetermineLayout's order),
-	// drag panels and page markers; the full-screen fade sprite.
+	// drag panels and page markers; the full-screen fade sprite; the 3D models' gizmos.
 	static void MediaScreens(Camera world, UIRoot root)
 	{
 		var map = UnityEngine.Object.FindObjectOfType<MapNodeManager>();
@@ -130,6 +130,12 @@ public static class Program
 			Set(view, "layoutTemplates", pages);
 		}
 		Child<UISprite>(root.gameObject, "FullScreenFade").gameObject.AddComponent<FullScreenFade>();
+		// Each 3D model prefab carries the gizmo that sizes it on the model page.
+		foreach (DModel m in Data.model)
+		{
+			var model = m.url == string.Empty ? null : Resources.Load<Transform>(ToolsData.GetPath(m.url));
+			if (model != null && model.GetComponent<ModelGizmo>() == null) model.gameObject.AddComponent<ModelGizmo>();
+		}
 		// The events bar's back is its state's back, a third of the screen wide (the bar takes touches right of it).
 		var bar = UnityEngine.Object.FindObjectOfType<ContextBar>();
 		bar.GetComponent<UIState>().back.width = 340;

@@ -124,9 +124,7 @@ public class DebugTests : IDisposable
 	{
 		StartDebug();
 		var item = Data.events[0].assetItems[0];
-		string pr = Game.Run("wait 0");
 		ContextBar.Instance.SelectedDataItem(Data.events[0], item);
-		pr += Game.Run("wait 2"); System.IO.File.WriteAllText("/tmp/team/h10/dump.txt", pr + Player.ScreenText());
 		Assert.Contains("[label] " + item.name, Gui("wait 2"));
 		Game.Run("tap MediaView.PlusButtonPressed", "wait 2");
 		Assert.False(UIStateManager.IsUIElementVisible(UIElement.MediaView));

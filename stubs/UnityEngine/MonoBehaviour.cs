@@ -96,7 +96,6 @@ namespace UnityEngine
 		{
 			var at = (e.StackTrace ?? "").Split('\n').FirstOrDefault(l => l.Contains(" in ")) ?? (e.StackTrace ?? "").Split('\n')[0];
 			Player.Print("[exception] " + e.GetType().Name + ": " + e.Message + " " + at.Trim());
-			if (System.Environment.GetEnvironmentVariable("TRACE") != null) System.Console.Error.WriteLine(e);
 		}
 
 		internal static void Wake(Component c)
