@@ -119,3 +119,24 @@ public class DataRuleTests
 		Assert.True(path[1].y > 4 && path[2].y > 4);
 	}
 }
+
+public class AnalyticsTests
+{
+	[Fact]
+	public void TrackedActionsSendTheRowsKeysWithTheirValuesAndOnlyTimedEventsEnd()
+	{
+		Game.Start();
+		string printed = Game.Run("tap HomeSceneController.OnClickA", "wait 8");
+		Assert.Contains("[analytics] battlefield select {battlefield=battleA, name=battleA}", printed);
+		Assert.Contains("[analytics] loading screen {battlefield=battleA} timed", printed);
+		Assert.Contains("[analytics] end loading screen {battlefield=battleA}", printed);
+		int from = Player.Output.Count;
+		Data.tracking.visit_home_screen.Track("battleB", "extra");
+		Data.tracking.visit_home_screen.TrackEnd("battleB");
+		var lines = Player.Output.Skip(from).ToList();
+		Assert.Contains("[analytics] home screen {battlefield=battleB}", lines);
+		Assert.Contains(lines, l => l.StartsWith("[error] You passed on the wrong amount of key values"));
+		Assert.Contains(lines, l => l.StartsWith("[error] You ended tracking ID"));
+		Assert.DoesNotContain(lines, l => l.StartsWith("[analytics] end"));
+	}
+}
