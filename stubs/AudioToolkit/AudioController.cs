@@ -36,7 +36,6 @@ public class AudioObject : MonoBehaviour
 	}
 
 	public float volume { get { return volumeItem * fade * AudioController.GetGlobalVolume(); } }
-	public bool isPlaying { get { return delay >= 0f || Source.isPlaying; } }
 
 	protected virtual void Awake() { Apply(); }
 

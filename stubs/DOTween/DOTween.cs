@@ -17,7 +17,7 @@ namespace DG.Tweening
 		public object target;
 		internal float duration, delay, position;
 		internal Ease ease = Ease.OutQuad;
-		internal bool active = true, started, isIndependentUpdate;
+		internal bool active = true, started;
 		internal Action startup;
 		internal Action<float> apply;
 
@@ -95,7 +95,7 @@ namespace DG.Tweening
 			foreach (Tween t in tweens.ToArray()) {
 				if (!t.active) continue;
 				if (t.target is UnityEngine.Object o && o == null) { t.Kill(); continue; }
-				t.Advance(t.isIndependentUpdate ? Time.unscaledDeltaTime : Time.deltaTime);
+				t.Advance(Time.deltaTime);
 			}
 		}
 
@@ -147,7 +147,6 @@ namespace DG.Tweening
 	{
 		public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
 		public static T SetDelay<T>(this T t, float delay) where T : Tween { if (!t.started) t.delay = delay; return t; }
-		public static T SetUpdate<T>(this T t, bool isIndependentUpdate) where T : Tween { t.isIndependentUpdate = isIndependentUpdate; return t; }
 		public static T OnUpdate<T>(this T t, TweenCallback action) where T : Tween { t.onUpdate = action; return t; }
 		public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
 	}

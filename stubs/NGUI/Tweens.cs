@@ -39,14 +39,6 @@ public class EventDelegate
 		}
 	}
 
-	public static EventDelegate Add(List<EventDelegate> list, Callback callback, bool oneShot = false)
-	{
-		if (list == null) return null;
-		foreach (EventDelegate d in list) if (d != null && d.mCallback == callback) return d;
-		EventDelegate ed = new EventDelegate(callback) { oneShot = oneShot };
-		list.Add(ed);
-		return ed;
-	}
 
 	public static void Add(List<EventDelegate> list, EventDelegate ev, bool oneShot = false)
 	{
@@ -101,7 +93,6 @@ public abstract class UITweener : MonoBehaviour
 		}
 	}
 
-	public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
 	public AnimationOrTween.Direction direction { get { return amountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 	public bool IsTweening { get { return enabled && gameObject.activeInHierarchy; } }
 
@@ -260,14 +251,6 @@ public class TweenPosition : UITweener
 
 	protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
 
-	public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
-	{
-		TweenPosition comp = Begin<TweenPosition>(go, duration);
-		comp.from = comp.value;
-		comp.to = pos;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
-		return comp;
-	}
 }
 
 public class TweenAlpha : UITweener

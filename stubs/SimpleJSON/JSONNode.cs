@@ -43,8 +43,6 @@ namespace SimpleJSON
 			set { Value = value ? "true" : "false"; }
 		}
 
-		public static implicit operator string(JSONNode d) { return d == null ? null : d.Value; }
-		public static implicit operator JSONNode(string s) { return NewData(s); }
 		public static bool operator ==(JSONNode a, object b)
 		{
 			if (b == null && a is JSONLazyCreator) return true;

@@ -7,10 +7,6 @@ namespace UnityEngine
 	{
 		public int samples, channels = 1, frequency = 44100;
 		public float length { get { return frequency > 0 ? samples / (float)frequency : 0; } }
-		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
-		{
-			return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
-		}
 	}
 
 	public class AudioSource : Behaviour

@@ -12,7 +12,7 @@ namespace UnityEngine
 		internal static bool loading;
 		internal static List<Component> pending = new List<Component>();
 		internal List<Component> comps = new List<Component>();
-		internal bool self = true, asset, keep;
+		internal bool self = true, asset;
 		public int layer;
 		public string tag = "Untagged";
 		public bool isStatic;
@@ -35,7 +35,6 @@ namespace UnityEngine
 		public bool activeSelf { get { return self; } }
 		public bool activeInHierarchy { get { return self && !destroyed && (tr.parent != null ? tr.parent.gameObject.activeInHierarchy : !asset); } }
 		internal bool InScene { get { return !destroyed && !tr.root.gameObject.asset; } }
-		public bool CompareTag(string t) { return tag == t; }
 
 		public void SetActive(bool value)
 		{
@@ -74,22 +73,12 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return Tree(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray(); }
-		public T GetComponentInParent<T>()
-		{
-			for (var t = tr; t != null; t = t.parent) if (t.gameObject.activeInHierarchy) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
-			return default(T);
-		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
 			bool got = false;
 			foreach (var c in comps.ToArray()) if (c is MonoBehaviour m && !m.destroyed) got |= Life.Send(m, methodName, value, true);
 			if (!got && options == SendMessageOptions.RequireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-		public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (var g in Tree(false).ToArray()) g.SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
 		}
 
 		static IEnumerable<GameObject> Active() { return all.Where(g => g.InScene && g.activeInHierarchy).ToArray(); }
@@ -103,9 +92,6 @@ namespace UnityEngine
 			}
 			return Active().FirstOrDefault(g => g.name == name);
 		}
-		public static GameObject FindWithTag(string tag) { return Active().FirstOrDefault(g => g.tag == tag); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-		public static GameObject[] FindGameObjectsWithTag(string tag) { return Active().Where(g => g.tag == tag).ToArray(); }
 		public static GameObject CreatePrimitive(PrimitiveType type)
 		{
 			var g = new GameObject(type.ToString());

@@ -7,8 +7,6 @@ namespace UnityEngine
 	public static class Handheld
 	{
 		public static bool PlayFullScreenMovie(string path) { Player.Print("[video] " + path); return true; }
-		public static bool PlayFullScreenMovie(string path, Color bgColor) { return PlayFullScreenMovie(path); }
-		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) { return PlayFullScreenMovie(path); }
 		public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) { return PlayFullScreenMovie(path); }
 	}
 }

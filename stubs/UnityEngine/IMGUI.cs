@@ -104,7 +104,6 @@ namespace UnityEngine
 	{
 		public GUIContent content = new GUIContent();
 		bool selected;
-		public string text { get { return content.text; } set { content.text = value; } }
 		public void SelectAll() { selected = true; }
 		public void Copy() { if (selected) GUIUtility.systemCopyBuffer = content.text; }
 	}

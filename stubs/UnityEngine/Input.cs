@@ -30,23 +30,20 @@ namespace UnityEngine
 	{
 		internal static HashSet<KeyCode> want = new HashSet<KeyCode>();
 		internal static Touch[] next = new Touch[0];
-		static HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+		static HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
 		static Touch[] cur = new Touch[0];
 		static Vector3 mouse;
 
-		internal static void Reset() { want.Clear(); next = cur = new Touch[0]; held.Clear(); down.Clear(); up.Clear(); mouse = Vector3.zero; }
+		internal static void Reset() { want.Clear(); next = cur = new Touch[0]; held.Clear(); down.Clear(); mouse = Vector3.zero; }
 		internal static void BeginFrame()
 		{
 			down = new HashSet<KeyCode>(want.Except(held));
-			up = new HashSet<KeyCode>(held.Except(want));
 			held = new HashSet<KeyCode>(want);
 			cur = next;
 			if (cur.Length > 0) mouse = cur[0].position;
 		}
 
 		public static bool mousePresent { get { return false; } }
-		public static bool touchSupported { get { return true; } }
-		public static bool multiTouchEnabled { get; set; } = true;
 		public static int touchCount { get { return cur.Length; } }
 		public static Touch[] touches { get { return (Touch[])cur.Clone(); } }
 		public static Touch GetTouch(int index) { return cur[index]; }
@@ -54,12 +51,8 @@ namespace UnityEngine
 		static bool Finger(TouchPhase? p) { return cur.Length > 0 && (p == null ? cur[0].phase != TouchPhase.Ended && cur[0].phase != TouchPhase.Canceled : cur[0].phase == p); }
 		public static bool GetMouseButton(int button) { return button == 0 && Finger(null); }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && Finger(TouchPhase.Began) || down.Contains(KeyCode.Mouse0 + button); }
-		public static bool GetMouseButtonUp(int button) { return button == 0 && Finger(TouchPhase.Ended); }
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-		public static bool anyKey { get { return held.Count > 0 || GetMouseButton(0); } }
-		public static bool anyKeyDown { get { return down.Count > 0 || GetMouseButtonDown(0); } }
 		public static float GetAxis(string axisName)
 		{
 			switch (axisName)
@@ -71,6 +64,5 @@ namespace UnityEngine
 				default: return 0;
 			}
 		}
-		public static float GetAxisRaw(string axisName) { return GetAxis(axisName); }
 	}
 }

@@ -11,16 +11,8 @@ namespace UnityEngine
 	{
 		internal bool awoken, started, enabledOn;
 		internal List<Coroutine> routines = new List<Coroutine>();
-		public bool useGUILayout = true;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return StartCoroutine(routine, null); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			var m = Life.Find(GetType(), methodName, value != null);
-			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-			return StartCoroutine((IEnumerator)m.Invoke(this, value != null ? new[] { value } : null), methodName);
-		}
 		Coroutine StartCoroutine(IEnumerator routine, string methodName)
 		{
 			if (routine == null) return null;
@@ -36,17 +28,7 @@ namespace UnityEngine
 			return c;
 		}
 		public void StopCoroutine(IEnumerator routine) { foreach (var c in routines.ToArray()) if (c.root == routine) c.Stop(); }
-		public void StopCoroutine(Coroutine routine) { routine?.Stop(); }
-		public void StopCoroutine(string methodName) { foreach (var c in routines.ToArray()) if (c.method == methodName) c.Stop(); }
 		public void StopAllCoroutines() { foreach (var c in routines.ToArray()) c.Stop(); }
-
-		public void Invoke(string methodName, float time) { Player.invokes.Add(new Invocation { owner = this, method = methodName, at = Time.time + time, repeat = -1 }); }
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { Player.invokes.Add(new Invocation { owner = this, method = methodName, at = Time.time + time, repeat = repeatRate }); }
-		public void CancelInvoke() { Player.invokes.RemoveAll(i => i.owner == this); }
-		public void CancelInvoke(string methodName) { Player.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-		public bool IsInvoking() { return Player.invokes.Any(i => i.owner == this); }
-		public bool IsInvoking(string methodName) { return Player.invokes.Any(i => i.owner == this && i.method == methodName); }
-		public static void print(object message) { Debug.Log(message); }
 
 		internal void DoEnable() { enabledOn = true; Life.Send(this, "OnEnable"); }
 		internal void DoDisable(bool stopRoutines)
@@ -55,10 +37,8 @@ namespace UnityEngine
 			Life.Send(this, "OnDisable");
 			if (stopRoutines) StopAllCoroutines();
 		}
-		internal void Dispose() { StopAllCoroutines(); CancelInvoke(); Life.live.Remove(this); }
+		internal void Dispose() { StopAllCoroutines(); Life.live.Remove(this); }
 	}
-
-	internal class Invocation { public MonoBehaviour owner; public string method; public float at, repeat; }
 
 	internal static class Life
 	{

@@ -22,12 +22,8 @@ namespace UnityEngine
 		public override int GetHashCode() { return GetInstanceID(); }
 
 		public static Object Instantiate(Object original) { return Copy.Clone(original, null, null, null); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Copy.Clone(original, null, position, rotation); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Copy.Clone(original, parent, position, rotation); }
-		public static Object Instantiate(Object original, Transform parent) { return Copy.Clone(original, parent, null, null); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Copy.Clone(original, null, null, null); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Copy.Clone(original, null, position, rotation); }
-		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Copy.Clone(original, parent, null, null); }
 
 		public static void Destroy(Object obj) { Destroy(obj, 0); }
 		public static void Destroy(Object obj, float t)
@@ -44,11 +40,6 @@ namespace UnityEngine
 			obj.Kill();
 		}
 		internal virtual void Kill() { destroyed = true; }
-		public static void DontDestroyOnLoad(Object target)
-		{
-			var go = target as GameObject ?? (target as Component)?.gameObject;
-			if (go) go.transform.root.gameObject.keep = true;
-		}
 
 		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }

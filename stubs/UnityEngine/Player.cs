@@ -17,7 +17,6 @@ namespace UnityEngine
 		// The host's lookup for tap arguments of the app's own data types (an id to the object).
 		public static Func<string, Type, object> Lookup;
 		internal static List<KeyValuePair<Object, float>> destroyQueue = new List<KeyValuePair<Object, float>>();
-		internal static List<Invocation> invokes = new List<Invocation>();
 		internal static List<AsyncOperation> loads = new List<AsyncOperation>();
 		internal static int pendingLevel = -1;
 		static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
@@ -31,7 +30,7 @@ namespace UnityEngine
 		{
 			for (int i = 0; i < 3 && GameObject.all.Count > 0; i++) foreach (var g in GameObject.all.ToArray()) if (g.transform.parent == null) g.Kill();
 			GameObject.all.Clear(); GameObject.pending.Clear(); Life.live.Clear(); Coroutine.running.Clear();
-			invokes.Clear(); destroyQueue.Clear(); loads.Clear(); pendingLevel = -1; quitting = false;
+			destroyQueue.Clear(); loads.Clear(); pendingLevel = -1; quitting = false;
 			Time.Reset(); Input.Reset(); Resources.Reset(); PlayerPrefs.Load();
 			Output.Clear();
 			OnReset?.Invoke();
@@ -40,7 +39,7 @@ namespace UnityEngine
 
 		static void LoadScene(int index)
 		{
-			foreach (var g in GameObject.all.ToArray()) if (g.transform.parent == null && g.InScene && !g.keep) g.Kill();
+			foreach (var g in GameObject.all.ToArray()) if (g.transform.parent == null && g.InScene) g.Kill();
 			Application.loadedLevel = index;
 			if (!scenes.TryGetValue(index, out var build)) { Debug.LogError("Scene " + index + " is not registered"); return; }
 			// As a scene loads: every object first, then the references filled, then Awake/OnEnable.
@@ -66,12 +65,6 @@ namespace UnityEngine
 			}
 			Each("FixedUpdate");
 			Each("Update");
-			foreach (var i in invokes.ToArray())
-			{
-				if (!invokes.Contains(i) || Time.time < i.at) continue;
-				if (i.repeat > 0) i.at += i.repeat; else invokes.Remove(i);
-				if (!i.owner.destroyed) Life.Send(i.owner, i.method);
-			}
 			Coroutine.Run(false);
 			try { OnFrame?.Invoke(); } catch (Exception e) { Life.Exception(e); }
 			Each("LateUpdate");

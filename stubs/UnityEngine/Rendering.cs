@@ -58,7 +58,6 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material sharedMaterial;
 		bool instanced;
 		// As in Unity, the first read gives this renderer its own copy of the shared material.
@@ -111,7 +110,6 @@ namespace UnityEngine
 		public void SetColor(string n, Color c) { props[n] = c; }
 		public Texture GetTexture(string n) { return Get<Texture>(n, null); }
 		public void SetTexture(string n, Texture t) { props[n] = t; }
-		public float GetFloat(string n) { return Get(n, 0f); }
 		public void SetFloat(string n, float f) { props[n] = f; }
 		public void SetTextureOffset(string n, Vector2 o) { props[n + "_ST"] = o; }
 	}
@@ -195,7 +193,6 @@ namespace UnityEngine
 	public struct Keyframe
 	{
 		public float time, value, inTangent, outTangent;
-		public Keyframe(float time, float value) : this(time, value, 0, 0) { }
 		public Keyframe(float time, float value, float inTangent, float outTangent) { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
 	}
 
@@ -226,10 +223,7 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		bool playing;
-		public bool isPlaying { get { return playing; } }
-		public void Play() { playing = true; }
-		public void Stop() { playing = false; }
+		public void Play() { }
 	}
 
 	// Both go back to their defaults when the engine restarts.

@@ -27,12 +27,9 @@ namespace UnityEngine
 			if (cache.TryGetValue(key, out var o) && o) return o;
 			return cache[key] = Placeholders.Asset(systemTypeInstance, path);
 		}
-		public static ResourceRequest LoadAsync(string path) { return Request(Load(path)); }
 		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return Request(Load<T>(path)); }
-		public static ResourceRequest LoadAsync(string path, Type type) { return Request(Load(path, type)); }
 		static ResourceRequest Request(Object o) { return new ResourceRequest { asset = o, isDone = true, progress = 1 }; }
 		public static T[] LoadAll<T>(string path) where T : Object { return LoadAll(path, typeof(T)).Cast<T>().ToArray(); }
-		public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
 		public static Object[] LoadAll(string path, Type systemTypeInstance)
 		{
 			string key = systemTypeInstance.FullName + ":" + path;

@@ -21,7 +21,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 lossyScale { get { var s = par == null ? Vector3.one : par.lossyScale; return new Vector3(s.x * ls.x, s.y * ls.y, s.z * ls.z); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 		public Vector3 up { get { return rotation * Vector3.up; } }
 		public Transform root { get { var t = this; while (t.par != null) t = t.par; return t; } }
 		public int childCount { get { return children.Count; } }
@@ -47,11 +46,6 @@ namespace UnityEngine
 			if (was != gameObject.activeInHierarchy) Life.Activation(gameObject, !was);
 		}
 		static float D(float a, float b) { return b == 0 ? 0 : a / b; }
-		public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
-		public void SetAsLastSibling() { if (par != null) { par.children.Remove(this); par.children.Add(this); } }
-		public void SetAsFirstSibling() { if (par != null) { par.children.Remove(this); par.children.Insert(0, this); } }
-		public int GetSiblingIndex() { return par == null ? 0 : par.children.IndexOf(this); }
-		public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.par) if (t == p) return true; return false; }
 		public Transform Find(string n)
 		{
 			var t = this;
@@ -68,13 +62,9 @@ namespace UnityEngine
 		Vector3 ToParent(Vector3 p) { return lp + lr * new Vector3(p.x * ls.x, p.y * ls.y, p.z * ls.z); }
 		Vector3 FromParent(Vector3 p) { var v = Quaternion.Inverse(lr) * (p - lp); return new Vector3(D(v.x, ls.x), D(v.y, ls.y), D(v.z, ls.z)); }
 		public Vector3 TransformPoint(Vector3 p) { p = ToParent(p); return par == null ? p : par.TransformPoint(p); }
-		public Vector3 TransformPoint(float x, float y, float z) { return TransformPoint(new Vector3(x, y, z)); }
 		public Vector3 InverseTransformPoint(Vector3 p) { return FromParent(par == null ? p : par.InverseTransformPoint(p)); }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public Vector3 TransformVector(Vector3 v) { return TransformPoint(v) - TransformPoint(Vector3.zero); }
 
-		public void Translate(Vector3 t) { Translate(t, Space.Self); }
 		public void Translate(Vector3 t, Space relativeTo) { position += relativeTo == Space.World ? t : TransformDirection(t); }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
 		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
@@ -84,18 +74,12 @@ namespace UnityEngine
 			if (relativeTo == Space.Self) lr = lr * q; else rotation = q * rotation;
 		}
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-		public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
-		public void Rotate(Vector3 axis, float angle, Space relativeTo = Space.Self)
-		{
-			if (relativeTo == Space.Self) lr = lr * Quaternion.AngleAxis(angle, axis); else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
-		}
 		public void RotateAround(Vector3 point, Vector3 axis, float angle)
 		{
 			var q = Quaternion.AngleAxis(angle, axis);
 			position = point + q * (position - point);
 			rotation = q * rotation;
 		}
-		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { var d = worldPosition - position; if (d.sqrMagnitude > 0) rotation = Quaternion.LookRotation(d, worldUp); }
 	}
