@@ -59,6 +59,15 @@ public static class Program
 
 	static void Set(object o, string field, object value) { o.GetType().GetField(field, Any).SetValue(o, value); }
 
+	// A screen's drag panel: a child named after the screen's field, working while the screen's own state shows.
+	static DragPanel Panel(Component screen, string field)
+	{
+		var panel = Child<DragPanel>(screen.gameObject, field);
+		panel.activeState = screen.GetComponent<UIState>().state;
+		Set(screen, field, panel);
+		return panel;
+	}
+
 	static Transform[] Columns(Component layout, params float[] xs)
 	{
 		var rows = new Transform[xs.Length];
@@ -100,11 +109,9 @@ public static class Program
 		for (int i = 0; i < IVLayoutTree.battleBTreeCount; i++) trees.battleBTrees.Add(Resources.Load<IVTreeComponent>("treeB" + i));
 		foreach (var layout in new Component[] { personnel, Resources.Load<IVLayoutDiary>("diaryLayout"), hardware, media, trees, audio })
 			Set(menu, layout.name, layout);
-		var drag = Child<DragPanel>(viewer.gameObject, "dragPanel");
-		drag.activeState = UIElement.IndexViewer;
+		var drag = Panel(viewer, "dragPanel");
 		drag.scrollPanel = Child<UIPanel>(viewer.gameObject, "scrollPanel");
 		Set(viewer, "scrollPanel", drag.scrollPanel);
-		Set(viewer, "dragPanel", drag);
 		Set(viewer, "nodes", Nodes(viewer.gameObject, IVLayoutTree.battleATreeCount));
 	}
 
@@ -124,8 +131,7 @@ public static class Program
 			Resources.Load<MVLayoutVideo>("videoPage"), Resources.Load<MVLayoutPhoto>("photoPage"), diary, Resources.Load<DioramaViewer>("dioramaPage") };
 		foreach (var view in new MonoBehaviour[] { UnityEngine.Object.FindObjectOfType<MediaView>(), UnityEngine.Object.FindObjectOfType<ProfileView>() })
 		{
-			Set(view, "dragPanel", Child<DragPanel>(view.gameObject, "dragPanel"));
-			((DragPanel)view.GetType().GetField("dragPanel", Any).GetValue(view)).activeState = view.GetComponent<UIState>().state;
+			Panel(view, "dragPanel");
 			Set(view, "nodes", Nodes(view.gameObject, 20));
 			Set(view, "layoutTemplates", pages);
 		}
@@ -237,17 +243,13 @@ public static class Program
 		var achievements = UnityEngine.Object.FindObjectOfType<AchievementsScreen>();
 		Set(achievements, "medals", Enumerable.Range(1, Data.medals.Length).Select(i => Child<Medal>(achievements.gameObject, "medal_" + i.ToString("00"))).ToArray());
 		var overview = UnityEngine.Object.FindObjectOfType<CampaignOverviewScreen>();
-		var overviewPanel = Child<DragPanel>(overview.gameObject, "panel");
-		overviewPanel.activeState = UIElement.CampaignOverview;
-		Set(overview, "panel", overviewPanel);
+		Panel(overview, "panel");
 		var end = Resources.Load<EndOverviewComponent>("endPrefab");
 		Set(end, "titles", Enumerable.Range(1, Data.campaign.Length - 1).Select(i => Child<UILabel>(end.gameObject, i.ToString())).ToArray());
 		Set(end, "subTitles", Enumerable.Range(1, Data.campaign.Length - 1).Select(i => Child<UILabel>(end.gameObject, "subTitle" + i)).ToArray());
 		Set(overview, "endPrefab", end);
 		var credits = UnityEngine.Object.FindObjectOfType<CreditsScreen>();
-		var creditsPanel = Child<DragPanel>(credits.gameObject, "panel");
-		creditsPanel.activeState = UIElement.Credits;
-		Set(credits, "panel", creditsPanel);
+		Panel(credits, "panel");
 		var underline = Resources.Load<CreditsButton>("underline");
 		underline.gameObject.AddComponent<UISprite>();
 		underline.gameObject.AddComponent<BoxCollider2D>();
