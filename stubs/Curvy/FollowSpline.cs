@@ -47,9 +47,3 @@ namespace FluffyUnderware.Curvy
 		}
 	}
 }
-
-namespace Curvy.Controller
-{
-	// src imports this namespace (DioramaViewer.cs) and uses nothing from it.
-	static class NamespaceMarker { }
-}

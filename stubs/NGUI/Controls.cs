@@ -59,29 +59,30 @@ public class UIProgressBar : MonoBehaviour
 		float v = value;
 		UIBasicSprite fg = foregroundWidget as UIBasicSprite;
 		if (fg != null && fg.type == UIBasicSprite.Type.Filled) fg.fillAmount = v;
-		UIWidget bar = backgroundWidget != null ? backgroundWidget : foregroundWidget;
-		if (thumb == null || bar == null) return;
-		Vector3[] s = bar.GetSides(null);
-		Vector3 a = isHorizontal ? s[0] : s[3], b = isHorizontal ? s[2] : s[1];
-		thumb.position = Vector3.Lerp(a, b, isInverted ? 1f - v : v);
+		Vector3[] ends = thumb != null ? BarEnds() : null;
+		if (ends != null) thumb.position = Vector3.Lerp(ends[0], ends[1], v);
 	}
 
-	// The value under a screen point, from the bar's extent on the plane of the slider.
+	// The world points of the bar where the value is 0 and 1, or null without a bar.
+	Vector3[] BarEnds()
+	{
+		UIWidget bar = backgroundWidget != null ? backgroundWidget : foregroundWidget;
+		if (bar == null) return null;
+		Vector3[] s = bar.GetSides(null);
+		Vector3 a = isHorizontal ? s[0] : s[3], b = isHorizontal ? s[2] : s[1];
+		return isInverted ? new[] { b, a } : new[] { a, b };
+	}
+
+	// The value under a screen point: where the point falls along the bar as the camera shows it.
 	protected float ScreenToValue(Vector3 screenPos)
 	{
-		Camera cam = UICamera.currentCamera;
-		if (cam == null) cam = UICamera.list.Count > 0 ? UICamera.list[0].cachedCamera : NGUITools.FindCameraForLayer(gameObject.layer);
-		UIWidget bar = backgroundWidget != null ? backgroundWidget : foregroundWidget;
-		if (cam == null || bar == null) return value;
-		Plane plane = new Plane(transform.rotation * Vector3.back, transform.position);
-		Ray ray = cam.ScreenPointToRay(screenPos);
-		float dist;
-		if (!plane.Raycast(ray, out dist)) return value;
-		Vector3 p = transform.InverseTransformPoint(ray.GetPoint(dist));
-		Vector3[] c = bar.worldCorners;
-		for (int i = 0; i < 4; i++) c[i] = transform.InverseTransformPoint(c[i]);
-		float v = isHorizontal ? (p.x - c[0].x) / (c[2].x - c[0].x) : (p.y - c[0].y) / (c[1].y - c[0].y);
-		return Mathf.Clamp01(isInverted ? 1f - v : v);
+		Camera cam = UICamera.currentCamera != null ? UICamera.currentCamera : NGUITools.FindCameraForLayer(gameObject.layer);
+		Vector3[] ends = BarEnds();
+		if (cam == null || ends == null) return value;
+		Vector2 a = cam.WorldToScreenPoint(ends[0]), along = (Vector2)cam.WorldToScreenPoint(ends[1]) - a;
+		if (along.sqrMagnitude < 1e-6f) return value;
+		Vector2 p = (Vector2)screenPos - a;
+		return Mathf.Clamp01((p.x * along.x + p.y * along.y) / along.sqrMagnitude);
 	}
 }
 

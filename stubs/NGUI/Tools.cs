@@ -121,12 +121,8 @@ public static class NGUIMath
 		return new Vector2((i % 3) * 0.5f, 1f - (i / 3) * 0.5f);
 	}
 
-	// The fraction of the way a spring of this strength covers in deltaTime (1/1000 s steps).
-	public static float SpringLerp(float strength, float deltaTime)
-	{
-		int ms = Mathf.RoundToInt(Mathf.Min(deltaTime, 1f) * 1000f);
-		return 1f - Mathf.Pow(1f - Mathf.Min(1f, 0.001f * strength), ms);
-	}
+	// The fraction of the way a spring of this strength covers in deltaTime: the gap decays as e^(-strength t).
+	public static float SpringLerp(float strength, float deltaTime) { return 1f - (float)System.Math.Exp(-strength * deltaTime); }
 
 	// Bounds of the active widgets under content, in relativeTo's space.
 	public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content)

@@ -8,232 +8,101 @@ namespace AnimationOrTween
 	public enum Direction { Reverse = -1, Toggle = 0, Forward = 1 }
 }
 
+// A callback kept in a list: a button's onClick, a slider's onChange, a tween's onFinished.
 public class EventDelegate
 {
 	public delegate void Callback();
-	Callback mCallback;
-	public bool oneShot;
+	readonly Callback mCallback;
 
-	public EventDelegate() { }
 	public EventDelegate(Callback call) { mCallback = call; }
 
-	public bool Execute()
-	{
-		if (mCallback == null) return false;
-		mCallback();
-		return true;
-	}
-
-	// Runs each delegate; a one-shot one is removed after it ran. The list may change while it runs.
+	// Runs the callbacks the list holds when it is called; they may change the list meanwhile.
 	public static void Execute(List<EventDelegate> list)
 	{
 		if (list == null) return;
-		for (int i = 0; i < list.Count; )
-		{
-			EventDelegate del = list[i];
-			if (del != null) del.Execute();
-			if (i >= list.Count) break;
-			if (list[i] != del) continue;
-			if (del != null && del.oneShot) list.RemoveAt(i);
-			else i++;
-		}
-	}
-
-
-	public static void Add(List<EventDelegate> list, EventDelegate ev, bool oneShot = false)
-	{
-		if (list == null || ev == null) return;
-		foreach (EventDelegate d in list) if (d != null && d.mCallback == ev.mCallback) return;
-		list.Add(new EventDelegate(ev.mCallback) { oneShot = oneShot });
-	}
-
-	public static void Set(List<EventDelegate> list, Callback callback)
-	{
-		if (list == null) return;
-		list.Clear();
-		list.Add(new EventDelegate(callback));
+		foreach (EventDelegate d in list.ToArray()) if (d != null && d.mCallback != null) d.mCallback();
 	}
 }
 
+// Moves a factor from 0 to 1 (forward) or from 1 to 0 (reverse) over duration seconds, starting delay
+// seconds after it is set going; shows each step through OnUpdate, then stops and calls onFinished.
 public abstract class UITweener : MonoBehaviour
 {
-	public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
-	public enum Style { Once, Loop, PingPong }
-
-	public static UITweener current;
-
-	public Method method = Method.Linear;
-	public Style style = Style.Once;
 	public AnimationCurve animationCurve;
 	public bool ignoreTimeScale = true;
 	public float delay;
 	public float duration = 1f;
-	public bool steeperCurves;
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	// Raised when the tween is set playing, with true for forward.
 	public event Action<bool> onStarted;
 
-	bool mStarted;
-	float mStartTime;
-	float mDuration;
-	float mAmountPerDelta = 1000f;
 	float mFactor;
+	bool mForward = true;
+	bool mScheduled;
+	float mStartTime;
 
-	public float amountPerDelta
-	{
-		get
-		{
-			if (duration == 0f) return 1000f * Mathf.Sign(mAmountPerDelta);
-			if (mDuration != duration)
-			{
-				mDuration = duration;
-				mAmountPerDelta = Mathf.Abs(1f / duration) * Mathf.Sign(mAmountPerDelta);
-			}
-			return mAmountPerDelta;
-		}
-	}
-
-	public AnimationOrTween.Direction direction { get { return amountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
+	public AnimationOrTween.Direction direction { get { return mForward ? AnimationOrTween.Direction.Forward : AnimationOrTween.Direction.Reverse; } }
 	public bool IsTweening { get { return enabled && gameObject.activeInHierarchy; } }
 
 	protected virtual void Start() { Update(); }
 
+	// The first call only fixes the start (now + delay); from then on each call moves the factor by
+	// the frame's time (unscaled with ignoreTimeScale) over duration, and past either end it finishes.
 	protected void Update()
 	{
-		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-		float time = ignoreTimeScale ? Time.unscaledTime : Time.time;
-		if (!mStarted)
-		{
-			delta = 0f;
-			mStarted = true;
-			mStartTime = time + delay;
-		}
-		if (time < mStartTime) return;
-
-		mFactor += duration == 0f ? Mathf.Sign(amountPerDelta) : amountPerDelta * delta;
-
-		if (style == Style.Loop)
-		{
-			if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-			else if (mFactor < 0f) mFactor -= Mathf.Floor(mFactor);
-		}
-		else if (style == Style.PingPong)
-		{
-			if (mFactor > 1f)
-			{
-				mFactor = 1f - (mFactor - Mathf.Floor(mFactor));
-				mAmountPerDelta = -mAmountPerDelta;
-			}
-			else if (mFactor < 0f)
-			{
-				mFactor = -mFactor;
-				mFactor -= Mathf.Floor(mFactor);
-				mAmountPerDelta = -mAmountPerDelta;
-			}
-		}
-
-		if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
-		{
-			mFactor = Mathf.Clamp01(mFactor);
-			Sample(mFactor, true);
-			enabled = false;
-			if (current != this)
-			{
-				UITweener before = current;
-				current = this;
-				// Callbacks run from a copy so they may add to onFinished; one-shot ones are dropped.
-				List<EventDelegate> done = onFinished;
-				onFinished = new List<EventDelegate>();
-				EventDelegate.Execute(done);
-				foreach (EventDelegate d in done) if (d != null && !d.oneShot) EventDelegate.Add(onFinished, d, d.oneShot);
-				current = before;
-			}
-		}
-		else Sample(mFactor, false);
+		float now = ignoreTimeScale ? Time.unscaledTime : Time.time;
+		float step = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
+		if (!mScheduled) { mScheduled = true; mStartTime = now + delay; step = 0f; }
+		if (now < mStartTime) return;
+		float move = duration > 0f ? step / duration : 1f;
+		mFactor += mForward ? move : -move;
+		if (duration > 0f && mFactor >= 0f && mFactor <= 1f) { Sample(mFactor); return; }
+		mFactor = Mathf.Clamp01(mFactor);
+		Sample(mFactor);
+		enabled = false;
+		EventDelegate.Execute(onFinished);
 	}
 
-	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
-
-	public void Sample(float factor, bool isFinished)
+	protected void Sample(float factor)
 	{
-		float val = Mathf.Clamp01(factor);
-		switch (method)
-		{
-			case Method.EaseIn:
-				val = 1f - Mathf.Sin(0.5f * Mathf.PI * (1f - val));
-				if (steeperCurves) val *= val;
-				break;
-			case Method.EaseOut:
-				val = Mathf.Sin(0.5f * Mathf.PI * val);
-				if (steeperCurves) { val = 1f - val; val = 1f - val * val; }
-				break;
-			case Method.EaseInOut:
-				val -= Mathf.Sin(val * 2f * Mathf.PI) / (2f * Mathf.PI);
-				if (steeperCurves)
-				{
-					val = val * 2f - 1f;
-					float sign = Mathf.Sign(val);
-					val = 1f - Mathf.Abs(val);
-					val = sign * (1f - val * val) * 0.5f + 0.5f;
-				}
-				break;
-			case Method.BounceIn: val = 1f - Bounce(1f - val); break;
-			case Method.BounceOut: val = Bounce(val); break;
-		}
-		OnUpdate(animationCurve != null ? animationCurve.Evaluate(val) : val, isFinished);
+		float f = Mathf.Clamp01(factor);
+		OnUpdate(animationCurve != null ? animationCurve.Evaluate(f) : f);
 	}
 
-	static float Bounce(float v)
-	{
-		if (v < 0.363636f) return 7.5625f * v * v;
-		if (v < 0.727272f) { v -= 0.545454f; return 7.5625f * v * v + 0.75f; }
-		if (v < 0.90909f) { v -= 0.818181f; return 7.5625f * v * v + 0.9375f; }
-		v -= 0.9545454f;
-		return 7.5625f * v * v + 0.984375f;
-	}
+	protected abstract void OnUpdate(float factor);
+
+	public void SetOnFinished(EventDelegate.Callback del) { onFinished.Clear(); onFinished.Add(new EventDelegate(del)); }
 
 	public void PlayForward() { Play(true); }
 	public void PlayReverse() { Play(false); }
 
-	public void Play(bool forward)
+	// Sets the direction; a stopped tween starts again (after its delay) from where its factor is.
+	void Play(bool forward)
 	{
-		mAmountPerDelta = Mathf.Abs(amountPerDelta);
-		if (!forward) mAmountPerDelta = -mAmountPerDelta;
-		if (!enabled) { enabled = true; mStarted = false; }
+		mForward = forward;
+		if (!enabled) { enabled = true; mScheduled = false; }
 		if (onStarted != null) onStarted(forward);
 		Update();
 	}
 
 	// Back to the start of the current direction.
-	public void ResetToBeginning()
-	{
-		mStarted = false;
-		mFactor = amountPerDelta < 0f ? 1f : 0f;
-		Sample(mFactor, false);
-	}
-
+	public void ResetToBeginning() { ShowAt(mForward ? 0f : 1f); }
 	// To the forward end ('to'), so that playing forward from here finishes at once.
-	public void ResetToEnd()
+	public void ResetToEnd() { ShowAt(1f); }
+
+	void ShowAt(float factor)
 	{
-		mStarted = false;
-		mFactor = 1f;
-		Sample(mFactor, false);
+		mScheduled = false;
+		mFactor = factor;
+		Sample(factor);
 	}
 
-	protected abstract void OnUpdate(float factor, bool isFinished);
-
-	public static T Begin<T>(GameObject go, float duration) where T : UITweener
+	// Plays forward again from 'from'.
+	protected void Restart()
 	{
-		T comp = go.GetComponent<T>();
-		if (comp == null) comp = go.AddComponent<T>();
-		comp.mStarted = false;
-		comp.duration = duration;
-		comp.mFactor = 0f;
-		comp.mAmountPerDelta = Mathf.Abs(comp.amountPerDelta);
-		comp.style = Style.Once;
-		comp.animationCurve = null;
-		comp.enabled = true;
-		return comp;
+		mForward = true;
+		ShowAt(0f);
+		enabled = true;
 	}
 }
 
@@ -241,16 +110,8 @@ public class TweenPosition : UITweener
 {
 	public Vector3 from;
 	public Vector3 to;
-	public bool worldSpace;
 
-	public Vector3 value
-	{
-		get { return worldSpace ? transform.position : transform.localPosition; }
-		set { if (worldSpace) transform.position = value; else transform.localPosition = value; }
-	}
-
-	protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
-
+	protected override void OnUpdate(float factor) { transform.localPosition = from + (to - from) * factor; }
 }
 
 public class TweenAlpha : UITweener
@@ -258,21 +119,26 @@ public class TweenAlpha : UITweener
 	public float from = 1f;
 	public float to = 1f;
 
-	public float value
+	float value
 	{
 		get { UIRect r = GetComponent<UIRect>(); return r != null ? r.alpha : 1f; }
 		set { UIRect r = GetComponent<UIRect>(); if (r != null) r.alpha = value; }
 	}
 
-	protected override void OnUpdate(float factor, bool isFinished) { value = Mathf.Lerp(from, to, factor); }
+	protected override void OnUpdate(float factor) { value = Mathf.Lerp(from, to, factor); }
 
+	// Fades the object's widget from its alpha now to alpha over duration; a duration of 0 sets it at once.
 	public static TweenAlpha Begin(GameObject go, float duration, float alpha)
 	{
-		TweenAlpha comp = Begin<TweenAlpha>(go, duration);
-		comp.from = comp.value;
-		comp.to = alpha;
-		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
-		return comp;
+		TweenAlpha tw = go.GetComponent<TweenAlpha>();
+		if (tw == null) tw = go.AddComponent<TweenAlpha>();
+		tw.from = tw.value;
+		tw.to = alpha;
+		tw.duration = duration;
+		tw.animationCurve = null;
+		if (duration > 0f) tw.Restart();
+		else { tw.Sample(1f); tw.enabled = false; }
+		return tw;
 	}
 }
 
@@ -281,21 +147,16 @@ public class SpringPosition : MonoBehaviour
 {
 	public Vector3 target = Vector3.zero;
 	public float strength = 10f;
-	public bool ignoreTimeScale;
-	public List<EventDelegate> onFinished = new List<EventDelegate>();
 
 	protected void Update()
 	{
-		float delta = ignoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-		Vector3 pos = transform.localPosition;
-		pos = Vector3.Lerp(pos, target, NGUIMath.SpringLerp(strength, delta));
+		Vector3 pos = Vector3.Lerp(transform.localPosition, target, NGUIMath.SpringLerp(strength, Time.deltaTime));
 		if ((pos - target).sqrMagnitude < 0.01f)
 		{
 			pos = target;
 			enabled = false;
 		}
 		transform.localPosition = pos;
-		if (!enabled) EventDelegate.Execute(onFinished);
 	}
 
 	public static SpringPosition Begin(GameObject go, Vector3 pos, float strength)
@@ -304,8 +165,7 @@ public class SpringPosition : MonoBehaviour
 		if (sp == null) sp = go.AddComponent<SpringPosition>();
 		sp.target = pos;
 		sp.strength = strength;
-		sp.onFinished.Clear();
-		if (!sp.enabled) sp.enabled = true;
+		sp.enabled = true;
 		return sp;
 	}
 }

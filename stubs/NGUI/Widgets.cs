@@ -32,11 +32,11 @@ public abstract class UIRect : MonoBehaviour
 		public int absolute;
 		public AnchorPoint() { }
 		public AnchorPoint(float relative) { this.relative = relative; }
-		public void Set(Transform target, float relative, float absolute)
+		public void Set(Transform target, float relative, int absolute)
 		{
 			this.target = target;
 			this.relative = relative;
-			this.absolute = Mathf.FloorToInt(absolute + 0.5f);
+			this.absolute = absolute;
 		}
 		// Sides of the target in relativeTo's space (left, top, right, bottom), or null for a plain transform.
 		public Vector3[] GetSides(Transform relativeTo)
@@ -158,17 +158,9 @@ public class UIWidget : UIRect
 		set
 		{
 			if (mPivot == value) return;
-			Vector3 before = worldCorners[0];
+			Vector3 corner = worldCorners[0];
 			mPivot = value;
-			Vector3 after = worldCorners[0];
-			Transform t = cachedTransform;
-			float z = t.localPosition.z;
-			Vector3 pos = t.position;
-			pos.x += before.x - after.x;
-			pos.y += before.y - after.y;
-			t.position = pos;
-			pos = t.localPosition;
-			t.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), z);
+			cachedTransform.position += corner - worldCorners[0];
 		}
 	}
 

@@ -43,13 +43,11 @@ namespace SimpleJSON
 			set { Value = value ? "true" : "false"; }
 		}
 
-		public static bool operator ==(JSONNode a, object b)
-		{
-			if (b == null && a is JSONLazyCreator) return true;
-			return ReferenceEquals(a, b);
-		}
+		// A missing node (what a missing key reads as) counts as null; other nodes compare by reference.
+		static bool IsMissing(object o) { return o == null || o is JSONLazyCreator; }
+		public static bool operator ==(JSONNode a, object b) { return IsMissing(a) ? IsMissing(b) : ReferenceEquals(a, b); }
 		public static bool operator !=(JSONNode a, object b) { return !(a == b); }
-		public override bool Equals(object obj) { return ReferenceEquals(this, obj); }
+		public override bool Equals(object obj) { return this == obj; }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
 		public static string Escape(string aText)
@@ -196,34 +194,14 @@ namespace SimpleJSON
 		}
 	}
 
-	// What a missing key or index returns: reads as empty/null; a write creates the node in its parent.
+	// What a missing key or index reads as: empty, equal to null, and missing again below it. src writes
+	// nothing through a missing key, so writes into it are dropped.
 	public class JSONLazyCreator : JSONNode
 	{
-		JSONNode m_Node;
-		readonly string m_Key;
+		public JSONLazyCreator(JSONNode aNode, string aKey = null) { }
 
-		public JSONLazyCreator(JSONNode aNode) { m_Node = aNode; }
-		public JSONLazyCreator(JSONNode aNode, string aKey) { m_Node = aNode; m_Key = aKey; }
-
-		void Set(JSONNode aVal)
-		{
-			if (m_Node == null) return;
-			if (m_Key == null) m_Node.Add(aVal); else m_Node.Add(m_Key, aVal);
-			m_Node = null;
-		}
-
-		public override JSONNode this[int aIndex] {
-			get { return new JSONLazyCreator(this); }
-			set { var a = new JSONArray(); a.Add(value); Set(a); }
-		}
-		public override JSONNode this[string aKey] {
-			get { return new JSONLazyCreator(this, aKey); }
-			set { var c = NewClass(); c.Add(aKey, value); Set(c); }
-		}
-		public override string Value { get { return ""; } set { Set(NewData(value)); } }
-		public override void Add(JSONNode aItem) { var a = new JSONArray(); a.Add(aItem); Set(a); }
-		public override void Add(string aKey, JSONNode aItem) { var c = NewClass(); c.Add(aKey, aItem); Set(c); }
-		public override bool Equals(object obj) { return obj == null || ReferenceEquals(this, obj); }
+		public override JSONNode this[int aIndex] { get { return this; } set { } }
+		public override JSONNode this[string aKey] { get { return this; } set { } }
 		public override int GetHashCode() { return 0; }
 		public override string ToString() { return ""; }
 		public override string ToString(string aPrefix) { return ""; }
