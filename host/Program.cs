@@ -11,7 +11,7 @@ public static class Program
 	// The screen component that each UIState's object holds (MapScreen holds the map's own widgets).
 	static readonly Dictionary<UIElement, Type[]> screens = new Dictionary<UIElement, Type[]>
 	{
-		{ UIElement.MapScreen, new[] { typeof(Compass) } },
+		{ UIElement.MapScreen, new Type[0] },
 		{ UIElement.LoadingScreen, new[] { typeof(LoadingScreen) } },
 		{ UIElement.BurgerMenu, new[] { typeof(BurgerMenu) } },
 		{ UIElement.ChapterMenu, new[] { typeof(ChapterMenu) } },
@@ -30,6 +30,8 @@ public static class Program
 	};
 
 	const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+	// The events bar's width, which is also its cards' width.
+	const int BarWidth = 340;
 
 	static T Child<T>(GameObject parent, string name) where T : Component
 	{
@@ -144,7 +146,7 @@ public static class Program
 		}
 		// The events bar's back is its state's back, a third of the screen wide (the bar takes touches right of it).
 		var bar = UnityEngine.Object.FindObjectOfType<ContextBar>();
-		bar.GetComponent<UIState>().back.width = 340;
+		bar.GetComponent<UIState>().back.width = BarWidth;
 		Set(bar, "panelBack", bar.GetComponent<UIState>().back);
 	}
 
@@ -200,7 +202,9 @@ public static class Program
 		var periscope = Child<PeriscopeViewer>(page.gameObject, "periscope");
 		periscope.transform.localPosition = new Vector3(-300, 200, 0);
 		periscope.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(400, 300);
-		periscope.gameObject.AddComponent<UITexture>().depth = 1;
+		var texture = Child<UITexture>(periscope.gameObject, "texture");
+		texture.depth = 1;
+		Set(periscope, "texturePanel", texture.transform);
 		new GameObject("DioramaCamera", typeof(Camera), typeof(DioramaCamera));
 		for (int k = 0; k < Data.diorama.Length; k++)
 		{
@@ -216,7 +220,9 @@ public static class Program
 			dio.cameraSplines = new CurvySpline[5];
 			for (int i = 0; i < 6; i++)
 			{
-				Child<AnnotationMarker>(dio.annotationRoot.gameObject, "marker" + i).transform.localPosition = new Vector3(i * 10 - 25, 2, 0);
+				var marker = Child<AnnotationMarker>(dio.annotationRoot.gameObject, "marker" + i);
+				marker.index = i;
+				marker.transform.localPosition = new Vector3(i * 10 - 25, 2, 0);
 				if (i < 5) dio.cameraSplines[i] = Child<CurvySpline>(prefab, "path" + i);
 				if (i < 5) dio.cameraSplines[i].Add(new Vector3(i * 10 - 25, 6, -15), new Vector3(i * 10 - 15, 6, -15));
 			}
@@ -227,7 +233,7 @@ public static class Program
 
 	// The map's menu button (tap menuButton/UIButton.OnClick); the burger menu's options (tap <name>Option/BurgerMenuOption.Select);
 	// the 18 medal tiles; the drag panels of overview and credits; the overview's end links (tap EndOverviewComponent.LinkPressed N);
-	// the credits label (sized to its text) and underline prefabs; three help pages.
+	// the credits label (sized to its text) and underline prefabs.
 	static void Menus(GameObject mapScreen)
 	{
 		var burger = UnityEngine.Object.FindObjectOfType<BurgerMenu>();
@@ -266,11 +272,9 @@ public static class Program
 				Set(state, "PostSetOnActivate", new[] { new UIStateActivation { state = UIElement.MapScreen, playTween = false } });
 				Child<UIButton>(state.gameObject, "menuButton").onClick.Add(new EventDelegate(burger.EnableBurgerMenu));
 			}
-		var help = UnityEngine.Object.FindObjectOfType<HelpScreen>();
-		Set(help, "pages", Enumerable.Range(1, 3).Select(i => Child<Transform>(help.gameObject, "page" + i).gameObject).ToArray());
 	}
 
-	// The map screen's chapters and pause buttons (tap chaptersButton/UIButton.OnClick); the arrow and line prefabs with
+	// The map screen's chapters and pause buttons (tap chaptersButton/UIButton.OnClick); the chapter row with its button; the arrow and line prefabs with
 	// the child that builds the spline's mesh and the arrow's head and tail meshes.
 	static void Chapters(GameObject mapScreen)
 	{
@@ -280,6 +284,9 @@ public static class Program
 		pause.onClick.Add(new EventDelegate(menu.PauseResumeChapter));
 		Set(menu, "pauseButton", pause.gameObject);
 		Set(menu, "pauseLabel", Child<UILabel>(pause.gameObject, "label"));
+		var row = Resources.Load<ChapterDisplay>("chapterDisplayPrefab");
+		row.gameObject.AddComponent<UIMultiTargetButton>();
+		Set(menu, "chapterDisplayPrefab", row);
 		var assets = new GameObject("Assets").AddComponent<Assets>();
 		var arrow = Resources.Load<ArrowSpline>("arrow");
 		foreach (var end in new[] { "headTransform", "tailTransform" })
@@ -305,7 +312,7 @@ public static class Program
 		main.debugFeatures = new GameObject("DebugFeatures", typeof(DebugChapters), typeof(DebugCamera), typeof(DebugScenes),
 			typeof(DebugPerformance), typeof(DebugUserProfile), typeof(GetCoordinates), typeof(GetMapNodeInfo),
 			typeof(DebugDataOptions), typeof(UserProfileTest), typeof(FPS));
-		new GameObject("MapNodeManager", typeof(MapNodeManager));
+		new GameObject("MapNodeManager", typeof(MapNodeManager)).GetComponent<MapNodeManager>().nodeScaleCurve = new AnimationCurve(new Keyframe(0, 1, 0, 0));
 		var sky = new GameObject("SkyBox", typeof(SkyBox)).GetComponent<SkyBox>();
 		Child<Camera>(sky.gameObject, "SkyCamera");
 		sky.Moon = Child<Transform>(sky.gameObject, "Moon");
@@ -357,7 +364,16 @@ public static class Program
 				foreach (var f in t.GetFields(Any)) if (f.FieldType == typeof(UIState)) f.SetValue(c, state);
 			}
 		}
-		var mapScreen = UnityEngine.Object.FindObjectOfType<Compass>().gameObject;
+		var mapScreen = UnityEngine.Object.FindObjectsOfType<UIState>().First(s => s.state == UIElement.MapScreen).gameObject;
+		// The compass dial turns with the main camera.
+		Set(Child<Compass>(mapScreen, "compass"), "worldCamera", camera.transform);
+		// The medal popup's tweens sit disabled until the popup plays them.
+		var popup = UnityEngine.Object.FindObjectOfType<AchievementPopup>();
+		var popupAlpha = Child<TweenAlpha>(popup.gameObject, "popupAlphaTween");
+		var popupShow = Child<TweenPosition>(popup.gameObject, "showpopupTween");
+		popupAlpha.enabled = popupShow.enabled = false;
+		Set(popup, "popupAlphaTween", popupAlpha);
+		Set(popup, "showpopupTween", popupShow);
 		Child<UILabel>(mapScreen, "FPS").gameObject.AddComponent<DisplayFps>();
 		var slider = Child<UISlider>(mapScreen, "Timeline");
 		var timeline = slider.gameObject.AddComponent<Timeline>();
@@ -400,9 +416,10 @@ public static class Program
 			item.dataEventID = e.id;
 			item.topBorder = top;
 			item.bottomBorder = top -= 400;
-			float w = 1024f / Math.Max(1, e.assets.Length);
-			item.colliders = e.assets.Select((a, i) => new RippedItemCollider(new Rect(-512 + i * w, item.bottomBorder, w, 400), a,
-				Enum.TryParse(a.Split('_')[0], true, out RippedItemCollider.ItemDataType t) ? t : RippedItemCollider.ItemDataType.Null)).ToArray();
+			float w = (float)BarWidth / Math.Max(1, e.assets.Length);
+			item.colliders = e.assets.Select((a, i) => new RippedItemCollider(new Rect(-BarWidth / 2 + i * w, item.bottomBorder, w, 400), a,
+				a.StartsWith("videoIndex") ? RippedItemCollider.ItemDataType.Video
+				: Enum.TryParse(a.Split('_')[0], true, out RippedItemCollider.ItemDataType t) ? t : RippedItemCollider.ItemDataType.Null)).ToArray();
 			items.Add(item);
 		}
 		return items.ToArray();

@@ -6,7 +6,6 @@ using UnityEngine;
 /// </summary>
 public class ButtonSpriteTween : ButtonTween
 {
-	public UISprite tweenTarget;
 	[SerializeField] private string mNormalSprite;
 	[SerializeField] private string mPressedSprite;
 
@@ -24,7 +23,7 @@ public class ButtonSpriteTween : ButtonTween
 
 	protected override void Apply(bool instant)
 	{
-		UISprite s = tweenTarget != null ? tweenTarget : GetComponent<UISprite>();
+		UISprite s = GetComponent<UISprite>();
 		if (s != null)
 			s.spriteName = state == UIMultiTargetButton.State.Pressed ? mPressedSprite : mNormalSprite;
 	}

@@ -9,7 +9,7 @@ public class ChapterDisplay : MonoBehaviour
 	protected UIMultiTargetButton button;
 	protected UISprite[] sprites;
 	/// <summary>
-	/// Only real chapters from Intro to Culminating get data; other values such as PlayLast and
+	/// Only real chapters from Intro to Chapter11 get data; other values such as PlayLast and
 	/// PlayCurrent keep their scene text.
 	/// </summary>
 	public void Init()

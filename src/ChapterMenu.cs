@@ -61,11 +61,6 @@ public class ChapterMenu : MonoSingleton<ChapterMenu>
 		row.transform.parent = rowContainer;
 		row.transform.localPosition = new Vector3(0f, -displays.Count * rowHeight, 0f);
 		row.transform.localScale = Vector3.one;
-		// ChapterDisplay.Init drives the row's button.
-		if (row.GetComponentInChildren<UIMultiTargetButton>() == null)
-		{
-			row.gameObject.AddComponent<UIMultiTargetButton>();
-		}
 		row.chapter = chapter;
 		displays.Add(row);
 	}

@@ -224,7 +224,7 @@ public class ContextBar : ManagedTimeView
                                             {
                                                 case RippedItemCollider.ItemDataType.Video:
                                                     {
-                                                        dItem = Data.videos[contextItems[i].colliders[j].dataID];
+                                                        dItem = Data.videoIndex[contextItems[i].colliders[j].dataID];
                                                     }
                                                     break;
                                                 case RippedItemCollider.ItemDataType.Photo:

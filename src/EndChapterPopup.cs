@@ -12,7 +12,6 @@ public class EndChapterPopup : MonoSingleton<EndChapterPopup>
 	private UILabel timeLabel;
 
 	private DChapter chapter;
-	public bool IsOpen { get; private set; }
 
 	protected override void Awake()
 	{
@@ -80,7 +79,6 @@ public class EndChapterPopup : MonoSingleton<EndChapterPopup>
 
 	private void SetVisible(bool visible)
 	{
-		IsOpen = visible;
 		for (int i = 0; i < transform.childCount; i++)
 		{
 			transform.GetChild(i).gameObject.SetActive(visible);

@@ -141,10 +141,6 @@ public class ProfileManagementScreen : MonoSingleton<ProfileManagementScreen>
 		{
 			messageLabel.text = "Please enter a name.";
 		}
-		else if (profileName.Contains(","))
-		{
-			messageLabel.text = "A name cannot contain a comma.";
-		}
 		else if (Array.Exists(UserProfileManager.GetKnownUserProfiles(), n => string.Equals(n, profileName, StringComparison.OrdinalIgnoreCase)))
 		{
 			messageLabel.text = "That name is already taken.";

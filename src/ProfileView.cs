@@ -294,6 +294,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 		else
 		{
 			UIStateManager.SetUIElementActive(UIElement.MediaView, true, false, false, true);
+			InputManager.DeregisterBackButton(true);
 			// Reversing the tween slides the media view back; its finished callback then stops all
 			// media, not deactivates the view.
 			this.mediaViewAltTween.PlayReverse();

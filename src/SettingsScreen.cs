@@ -55,7 +55,6 @@ public class SettingsScreen : MonoSingleton<SettingsScreen>
 	{
 		Settings.Volume = Mathf.Clamp01(volume);
 		AudioController.SetGlobalVolume(Settings.Volume);
-		MonoSingleton<Main>.Instance.SetAmbientVolume(Settings.Volume);
 		Save();
 	}
 

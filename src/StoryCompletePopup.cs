@@ -23,8 +23,6 @@ public class StoryCompletePopup : MonoSingleton<StoryCompletePopup>
 	[SerializeField]
 	private UILabel nextBattleLabel;
 
-	public bool IsOpen { get; private set; }
-
 	protected override void Awake()
 	{
 		base.Awake();
@@ -90,7 +88,6 @@ public class StoryCompletePopup : MonoSingleton<StoryCompletePopup>
 
 	private void SetVisible(bool visible)
 	{
-		IsOpen = visible;
 		for (int i = 0; i < transform.childCount; i++)
 		{
 			transform.GetChild(i).gameObject.SetActive(visible);

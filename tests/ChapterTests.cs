@@ -4,18 +4,10 @@ using Xunit;
 
 public class ChapterTests
 {
-	static UserProfile Begin(eBattle battle, bool explore = true)
-	{
-		Game.StartMain(battle);
-		Game.Run("tap ProfileManagementScreen.CreateProfile Ann", "wait 1");
-		if (explore) Game.Run("tap StoryOfDayPopup.Explore");
-		return UserProfileManager.GetCurrentUserProfile();
-	}
-
 	[Fact]
 	public void ChapterPanelListsTheChaptersAndAPlayedChapterEndsInItsPopupAndIsMarkedWatched()
 	{
-		var profile = Begin(eBattle.battleA);
+		var profile = Game.StartWithProfile(eBattle.battleA);
 		string printed = Game.Run("tap chaptersButton/UIButton.OnClick", "wait 1");
 		Assert.Contains("[analytics] chapters panel {battlefield=battleA, state=Open}", printed);
 		string screen = Player.ScreenText();
@@ -31,7 +23,7 @@ public class ChapterTests
 		Assert.Equal(Chapter.Chapter6, profile.battleALastChapterWatched);
 		printed = Game.Run("tap EndChapterPopup.Explore", "wait 2", "tap chaptersButton/UIButton.OnClick");
 		Assert.Contains("[analytics] chapter explore {battlefield=battleA, chapter=The Battle of Polygon Wood}", printed);
-		Assert.False(EndChapterPopup.Instance.IsOpen);
+		Assert.DoesNotContain("_EndChapterPopup/", Player.ScreenText());
 		Assert.Equal(Colors.DisabledGrey, ChapterMenu.Instance.GetChapterDisplay(Chapter.Chapter6).titleLabel.color);
 		Assert.Equal(Colors.FontBody, ChapterMenu.Instance.GetChapterDisplay(Chapter.Chapter5).titleLabel.color);
 	}
@@ -39,7 +31,7 @@ public class ChapterTests
 	[Fact]
 	public void TheBattlesLastChapterPlaysItsCuesThenOffersTheStoryCompleteChoices()
 	{
-		Begin(eBattle.battleA);
+		Game.StartWithProfile(eBattle.battleA);
 		Game.Run("tap chaptersButton/UIButton.OnClick", "wait 1", "tap Chapter7/ChapterDisplay.Selected", "wait 10");
 		Assert.Equal(Main.eState.chapter, Main.GetState());
 		Assert.Equal(Chapter.Chapter7, ChapterMenu.CurrentChapter);
@@ -59,13 +51,13 @@ public class ChapterTests
 		printed = Game.Run("tap StoryCompletePopup.SwitchBattlefield", "wait 2");
 		Assert.Contains("[analytics] story complete switch campaign {battlefield=battleA, tobattlefield=battleB}", printed);
 		Assert.Equal(eBattle.battleB, Data.currentBattle);
-		Assert.False(StoryCompletePopup.Instance.IsOpen);
+		Assert.DoesNotContain("_StoryCompletePopup/", Player.ScreenText());
 	}
 
 	[Fact]
 	public void StoryOfTheDayPlaysTheBattlesFirstChapter()
 	{
-		Begin(eBattle.battleB, false);
+		Game.StartWithProfile(eBattle.battleB, false);
 		Assert.True(StoryOfDayPopup.Instance.IsOpen);
 		string printed = Game.Run("tap StoryOfDayPopup.PlayStoryOfTheDay", "wait 1");
 		Assert.Contains("[analytics] story of the day {battlefield=battleB}", printed);
@@ -79,7 +71,7 @@ public class ChapterTests
 	[Fact]
 	public void PauseFreezesTheChapterAndResumeGoesOn()
 	{
-		Begin(eBattle.battleA, false);
+		Game.StartWithProfile(eBattle.battleA, false);
 		Game.Run("tap StoryOfDayPopup.PlayStoryOfTheDay", "wait 3");
 		string printed = Game.Run("tap pauseButton/UIButton.OnClick", "wait 0.1");
 		Vector3 at = Camera.main.transform.position;
@@ -101,7 +93,7 @@ public class ChapterTests
 	[InlineData("tap menuButton/UIButton.OnClick", true)]
 	public void AbortingStopsTheChapterAndLeavesTheMapToTheUser(string abort, bool paused)
 	{
-		Begin(eBattle.battleA, false);
+		Game.StartWithProfile(eBattle.battleA, false);
 		Game.Run("tap StoryOfDayPopup.PlayStoryOfTheDay", "wait 3");
 		if (paused) Game.Run("tap pauseButton/UIButton.OnClick", "wait 0.1");
 		string printed = Game.Run(abort, "wait 1");
@@ -119,7 +111,7 @@ public class ChapterTests
 	[InlineData(Chapter.Chapter4, "chapter_04")]
 	public void ContinueRowsPlayTheLastWatchedChapterOrTheFirst(Chapter watched, string played)
 	{
-		var profile = Begin(eBattle.battleA);
+		var profile = Game.StartWithProfile(eBattle.battleA);
 		if (watched != Chapter.Intro) profile.SetChapterWatched(watched);
 		string printed = Game.Run("tap chaptersButton/UIButton.OnClick", "wait 1", "tap PlayLast/ChapterDisplay.Selected", "wait 0.1");
 		Assert.Contains("id=" + played + "}", printed);
@@ -130,11 +122,11 @@ public class ChapterTests
 	[InlineData(eBattle.battleB, "medal_11")]
 	public void WatchingEveryChapterOfABattleUnlocksItsMedal(eBattle battle, string medal)
 	{
-		var profile = Begin(battle);
+		var profile = Game.StartWithProfile(battle);
 		for (int i = 1; i < Data.chapters.Length; i++) profile.SetChapterWatched((Chapter)i);
 		Assert.False(profile.GetMedalUnlocked(medal));
 		EndChapterPopup.OpenEndChapterMenu(Data.chapters[0]);
 		Assert.True(profile.GetMedalUnlocked(medal));
-		Assert.True(EndChapterPopup.Instance.IsOpen);
+		Assert.Contains("_EndChapterPopup/titleLabel", Player.ScreenText());
 	}
 }

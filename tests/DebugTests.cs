@@ -10,8 +10,8 @@ public class DebugTests : IDisposable
 	// Into the map with a new profile, then the FPS label tapped.
 	static void StartDebug()
 	{
-		Game.StartMain();
-		Game.Run("tap ProfileManagementScreen.CreateProfile Tester", "wait 1", "tap DisplayFps.ToggleDeubg", "wait 1");
+		Game.StartWithProfile(explore: false);
+		Game.Run("tap DisplayFps.ToggleDeubg", "wait 1");
 	}
 
 	static string Gui(params string[] commands) { Game.Run(commands); Game.Run("wait 0.05"); return string.Join("\n", GUIRecord.LastFrame); }
@@ -113,10 +113,10 @@ public class DebugTests : IDisposable
 		StartDebug();
 		Game.Run("gui Create");
 		Assert.Equal("John Doe", UserProfileManager.Current.ProfileName);
-		Assert.Equal(new[] { "Tester", "John Doe" }, UserProfileManager.GetKnownUserProfiles());
+		Assert.Equal(new[] { "Tom", "John Doe" }, UserProfileManager.GetKnownUserProfiles());
 		Game.Run("gui Load", "gui Delete#3");
-		Assert.Equal("Tester", UserProfileManager.Current.ProfileName);
-		Assert.Equal(new[] { "Tester" }, UserProfileManager.GetKnownUserProfiles());
+		Assert.Equal("Tom", UserProfileManager.Current.ProfileName);
+		Assert.Equal(new[] { "Tom" }, UserProfileManager.GetKnownUserProfiles());
 	}
 
 	[Fact]
@@ -127,7 +127,7 @@ public class DebugTests : IDisposable
 		ContextBar.Instance.SelectedDataItem(Data.events[0], item);
 		Assert.Contains("[label] " + item.name, Gui("wait 2"));
 		Game.Run("tap MediaView.PlusButtonPressed", "wait 2");
-		Assert.False(UIStateManager.IsUIElementVisible(UIElement.MediaView));
+		Assert.False(Game.Visible(UIElement.MediaView));
 		Assert.Contains("[label] " + item.name, Gui("wait 0.1"));
 	}
 }

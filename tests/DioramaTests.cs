@@ -5,16 +5,9 @@ using Xunit;
 
 public class DioramaTests
 {
-	static UserProfile Main()
-	{
-		Game.StartMain();
-		Game.Run("tap ProfileManagementScreen.CreateProfile Tester", "wait 1");
-		return UserProfileManager.GetCurrentUserProfile();
-	}
-
 	static DioramaViewer OpenDiorama()
 	{
-		Main();
+		Game.StartWithProfile();
 		Game.Run("tap MapLayersAndLegend.EnableDioramas", "tap diorama2/MapLayerButton.Selected", "wait 10");
 		return Game.Find<DioramaViewer>();
 	}
@@ -22,7 +15,7 @@ public class DioramaTests
 	[Fact]
 	public void MapPanelTabsAreTrackedALayerIsShownAndRecordedAndAVideoDioramaPlays()
 	{
-		var profile = Main();
+		var profile = Game.StartWithProfile();
 		string printed = Game.Run("tap MapLayersAndLegend.EnableLayers", "tap layer1/MapLayerButton.Selected", "tap MapLayersAndLegend.EnableLegend",
 			"tap MapLayersAndLegend.EnableDioramas", "tap diorama0/MapLayerButton.Selected", "wait 1.5");
 		Assert.Contains("[analytics] map layers panel {battlefield=battleA}", printed);
@@ -49,6 +42,8 @@ public class DioramaTests
 		Assert.Equal(0.4f, DioramaTimeline.Instance.slider.value, 3);
 		Assert.Equal("BOP_Dio_3_s3", narration.clip.name);
 		Assert.True(narration.isPlaying);
+		Game.Run("tap marker3/AnnotationMarker.ButtonClicked", "wait 1");
+		Assert.Equal("BOP_Dio_3_s4", narration.clip.name);
 		Assert.Contains("playPauseButton \"MoviePlayButton\"", Game.Run("tap DioramaViewer.CCButtonClicked", "wait 0.5", "screen"));
 		Assert.False(narration.isPlaying);
 		Game.Run("tap DioramaViewer.CCButtonClicked", "wait 0.5");
@@ -87,7 +82,7 @@ public class DioramaTests
 	[Fact]
 	public void TheSameTabTappedAgainIsTrackedOnceAndAllThreeLayersGiveTheirMedal()
 	{
-		var profile = Main();
+		var profile = Game.StartWithProfile();
 		string printed = Game.Run("tap MapLayersAndLegend.EnableLayers", "tap MapLayersAndLegend.EnableLayers",
 			"tap layer0/MapLayerButton.Selected", "tap layer1/MapLayerButton.Selected", "tap layer2/MapLayerButton.Selected");
 		Assert.Single(printed.Split('\n'), l => l == "[analytics] map layers panel {battlefield=battleA}");

@@ -28,6 +28,17 @@ public static class Game
 		Player.Wait(6);
 	}
 
+	/// <summary>The main scene with a new profile, Tom (on kept prefs, the returning user), and the story of the day closed unless it should stay.</summary>
+	public static UserProfile StartWithProfile(eBattle battle = eBattle.battleA, bool explore = true, bool keepPrefs = false)
+	{
+		StartMain(battle, keepPrefs);
+		Run(keepPrefs ? "tap ProfileManagementScreen.CloseProfileManagementScreen" : "tap ProfileManagementScreen.CreateProfile Tom", "wait 1");
+		if (explore) Run("tap StoryOfDayPopup.Explore", "wait 1");
+		return UserProfileManager.GetCurrentUserProfile();
+	}
+
+	public static bool Visible(UIElement e) { return UIStateManager.IsUIElementVisible(e); }
+
 	/// <summary>Runs host commands and returns what they printed.</summary>
 	public static string Run(params string[] commands)
 	{

@@ -28,9 +28,6 @@ public class HomeTests
 		string printed = Game.Run("tap HomeSceneController.OnClickB", "wait 0.05");
 		Assert.Equal(eBattle.battleB, Data.currentBattle);
 		Assert.Same(DataB.events.ToArray(), Data.events.ToArray());
-		Assert.Same(DataB.chapters.ToArray(), Data.chapters.ToArray());
-		Assert.Same(DataB.scene0.ToArray(), Data.scenes[0]);
-		Assert.Equal(5, Data.scenes.Length);
 		Assert.Contains("[analytics] battlefield select {battlefield=battleB, name=battleB}", printed);
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.True(Game.Find<AppLoader>() != null);

@@ -6,14 +6,11 @@ using Xunit;
 
 public class IndexTests
 {
-	static void OpenIndexes(eBattle battle = eBattle.battleA)
+	static void OpenIndexes()
 	{
-		Game.StartMain(battle);
-		Game.Run("wait 2", "tap ProfileManagementScreen.CreateProfile Tester", "wait 1", "tap StoryOfDayPopup.Explore", "wait 1",
-			"tap menuButton/UIButton.OnClick", "wait 1", "tap indexOption/BurgerMenuOption.Select", "wait 1.5");
+		Game.StartWithProfile();
+		Game.Run("tap menuButton/UIButton.OnClick", "wait 1", "tap indexOption/BurgerMenuOption.Select", "wait 1.5");
 	}
-
-	static bool Visible(UIElement e) { return UIStateManager.IsUIElementVisible(e); }
 
 	[Fact]
 	public void APersonFromThePersonnelPageOpensAndClosingReturnsToTheIndexThenTheBurgerMenu()
@@ -24,14 +21,14 @@ public class IndexTests
 		Assert.Contains("[analytics] personnel screen {battlefield=battleA}", Game.Run("tap IndexMenu.OptionSelected Personnel", "wait 2"));
 		Assert.Contains("\"JOHN THOMAS HAMILTON ARAM\"", Player.ScreenText());
 		Game.Run("tap IVPersonnelComponent.ActivateMedia", "wait 2");
-		Assert.True(Visible(UIElement.ProfileView) && !Visible(UIElement.IndexViewer));
+		Assert.True(Game.Visible(UIElement.ProfileView) && !Game.Visible(UIElement.IndexViewer));
 		Assert.Equal("JOHN THOMAS HAMILTON ARAM", Game.Find<ProfileView>().GetComponentsInChildren<UILabel>().First(l => l.name == "profileName").text);
 		Game.Run("tap ProfileView.CloseProfileView", "wait 1.5");
-		Assert.True(Visible(UIElement.IndexViewer) && !Visible(UIElement.ProfileView));
+		Assert.True(Game.Visible(UIElement.IndexViewer) && !Game.Visible(UIElement.ProfileView));
 		Game.Run("key Escape", "wait 1.5");
-		Assert.True(Visible(UIElement.IndexMenu) && !Visible(UIElement.IndexViewer));
+		Assert.True(Game.Visible(UIElement.IndexMenu) && !Game.Visible(UIElement.IndexViewer));
 		Game.Run("key Escape", "wait 1");
-		Assert.True(Visible(UIElement.BurgerMenu));
+		Assert.True(Game.Visible(UIElement.BurgerMenu));
 	}
 
 	[Theory]

@@ -4,13 +4,6 @@ using Xunit;
 
 public class MainSceneTests
 {
-	// From scene 0 into the main scene, a new profile made and the story of the day closed: the map to explore.
-	static void Explore(eBattle battle = eBattle.battleA)
-	{
-		Game.StartMain(battle);
-		Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "wait 1", "tap StoryOfDayPopup.Explore", "wait 1");
-	}
-
 	static string Label(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
 
 	[Fact]
@@ -22,19 +15,19 @@ public class MainSceneTests
 		Assert.Contains("[analytics] loading screen {battlefield=battleA} timed", Player.Output);
 		Assert.Contains("[analytics] end loading screen {battlefield=battleA}", Player.Output);
 		Assert.Contains("[audio] play MusicInAppAmbience", Player.Output);
-		Assert.True(UIStateManager.IsUIElementVisible(UIElement.LoadingScreen));
-		Assert.False(UIStateManager.IsUIElementVisible(UIElement.MapScreen));
+		Assert.True(Game.Visible(UIElement.LoadingScreen));
+		Assert.False(Game.Visible(UIElement.MapScreen));
 		Assert.Equal("NEW PROFILE", Label("_ProfileManagementScreen/titleLabel"));
 		Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "wait 2");
-		Assert.False(UIStateManager.IsUIElementVisible(UIElement.LoadingScreen));
-		Assert.True(UIStateManager.IsUIElementVisible(UIElement.MapScreen));
+		Assert.False(Game.Visible(UIElement.LoadingScreen));
+		Assert.True(Game.Visible(UIElement.MapScreen));
 		Assert.Equal(Settings.battleAStartDate, TimeManager.firstDate);
 	}
 
 	[Fact]
 	public void ACreatedProfileIsSavedAndGreetedAfterARestart()
 	{
-		Explore();
+		Game.StartWithProfile();
 		Game.StartMain(keepPrefs: true);
 		Assert.Contains("[analytics] profile - returning user {battlefield=battleA}", Player.Output);
 		Assert.Equal("WELCOME BACK, TOM", Label("_ProfileManagementScreen/titleLabel"));
@@ -47,10 +40,9 @@ public class MainSceneTests
 	[Theory]
 	[InlineData("  ", "Please enter a name.")]
 	[InlineData("tom", "That name is already taken.")]
-	[InlineData("a,b", "A name cannot contain a comma.")]
-	public void AnEmptyTakenOrCommaNameIsRefused(string name, string message)
+	public void AnEmptyOrTakenNameIsRefused(string name, string message)
 	{
-		Explore();
+		Game.StartWithProfile();
 		Game.Run("tap ProfileManagementScreen.OpenProfileManagementScreen false", "tap ProfileManagementScreen.ShowCreatePage");
 		ProfileManagementScreen.Instance.CreateProfile(name);
 		Assert.Equal(message, Label("_ProfileManagementScreen/messageLabel"));
@@ -73,7 +65,7 @@ public class MainSceneTests
 	[Fact]
 	public void TheMapCameraPansZoomsTiltsFliesAndResetsFromTheCompass()
 	{
-		Explore();
+		Game.StartWithProfile(eBattle.battleB);
 		var cam = Camera.main.transform;
 		Vector3 start = cam.position;
 		Game.Run("drag 1024 400 1024 200 0.5", "wait 1");
@@ -84,14 +76,15 @@ public class MainSceneTests
 		Game.Run("drag 900 400 900 600 0.5 1150 400 1150 600", "wait 1");
 		Assert.True(cam.eulerAngles.x > 40);
 		Assert.Contains("[log] Double tap location", Game.Run("drag 1024 300 1024 300 0.02", "drag 1024 300 1024 300 0.02", "wait 3"));
-		Assert.Contains("[analytics] compass {battlefield=battleA}", Game.Run("tap Compass.ToggleCompass", "wait 2"));
+		Assert.Contains("[analytics] compass {battlefield=battleB}", Game.Run("tap Compass.ToggleCompass", "wait 2"));
 		Assert.Equal(new Vector3(280, 114, 158), cam.position);
+		Assert.Equal(360 - cam.eulerAngles.y, Game.Find<Compass>().transform.localEulerAngles.z, 2);
 	}
 
 	[Fact]
 	public void DraggingTheTimeHandleMovesTheTimeAndItsLabel()
 	{
-		Explore();
+		Game.StartWithProfile();
 		Game.Run("drag 124 108 524 108 1", "wait 1");
 		Assert.Equal(0.25, TimeManager.CurrentTimeNormalised, 2);
 		Assert.Equal("12:00", Timeline.Instance.timeLabel.text);
@@ -101,23 +94,24 @@ public class MainSceneTests
 	[Fact]
 	public void SwitchingTheBattleLoadsTheOtherBattlesDataMapAndDates()
 	{
-		Explore();
+		Game.StartWithProfile();
 		string printed = Game.Run("tap Main.StartSwitchBattlefield", "wait 3");
 		Assert.Equal(eBattle.battleB, Data.currentBattle);
 		Assert.Equal(Settings.battleBStartDate, TimeManager.firstDate);
 		Assert.Contains("[log] REBUILD UI/ContextItemLayouts/Ripped/Pozieres/", printed);
 		Assert.Contains("[analytics] story of the day popup {battlefield=battleB}", printed);
-		Assert.True(UIStateManager.IsUIElementVisible(UIElement.MapScreen));
+		Assert.True(Game.Visible(UIElement.MapScreen));
 		Assert.Equal(new[] { "MapScreen" }, UnityEngine.Object.FindObjectsOfType<UIState>().Where(s => s.IsVisible).Select(s => s.state.ToString()));
 	}
 
 	[Fact]
-	public void TheHomeButtonLoadsTheHomeScene()
+	public void TheHomeButtonLoadsTheHomeSceneEvenFromAPlayingChapter()
 	{
-		Explore(eBattle.battleB);
-		string printed = Game.Run("tap Main.LoadHomeScreen", "wait 1");
+		Game.StartWithProfile(eBattle.battleB, false);
+		string printed = Game.Run("tap StoryOfDayPopup.PlayStoryOfTheDay", "wait 2", "tap Main.LoadHomeScreen", "wait 5");
 		Assert.Equal(0, Application.loadedLevel);
-		Assert.True(Game.Find<HomeSceneController>() != null);
 		Assert.Contains("[analytics] home screen {battlefield=battleB}", printed);
+		Assert.DoesNotContain("[exception]", printed);
+		Assert.Contains("sprite HomeScene/texTitle \"\" alpha 1 ", Player.ScreenText());
 	}
 }

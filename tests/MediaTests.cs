@@ -6,29 +6,27 @@ using Xunit;
 public class MediaTests
 {
 	// The map after loading, with a new profile and the events bar open.
-	static void StartMap(bool openBar = true)
+	static void StartMap(bool openBar = true, eBattle battle = eBattle.battleA)
 	{
-		Game.StartMain();
-		Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "wait 4");
+		Game.StartWithProfile(battle);
 		if (openBar) Game.Run("tap ContextBar.ToggleContextBar", "wait 1.5");
 	}
 
-	static bool Visible(UIElement e) { return UIStateManager.IsUIElementVisible(e); }
 	static string Screen() { return Player.ScreenText(); }
 
 	[Fact]
 	public void TappingAMapNodeSelectsItsEventTurnsTheCameraAndOpensTheEventsBar()
 	{
-		StartMap(false);
-		var node = Game.Find<MapNode>();
+		StartMap(false, eBattle.battleB);
+		var node = UnityEngine.Object.FindObjectsOfType<MapNode>()[4];
 		var turn = Camera.main.transform.eulerAngles;
-		string printed = Game.Run("tap MapNode.Selected", "wait 4");
+		string printed = Game.Run("tap mapNode(Clone)#5/MapNode.Selected", "wait 4");
 		Assert.Same(node.Data, TimeManager.LastEvent);
 		Assert.Equal(node.Data.timeA_normalised, TimeManager.CurrentTimeNormalised, 6);
-		Assert.True(Visible(UIElement.ContextBar));
+		Assert.True(Game.Visible(UIElement.ContextBar));
 		Assert.NotEqual(turn, Camera.main.transform.eulerAngles);
 		Assert.Contains("[audio] play inMapEventOpen", printed);
-		Assert.Contains("[analytics] events panel {battlefield=battleA, state=Open}", printed);
+		Assert.Contains("[analytics] events panel {battlefield=battleB, state=Open}", printed);
 	}
 
 	[Fact]
@@ -41,17 +39,18 @@ public class MediaTests
 		Assert.NotEqual(time, TimeManager.CurrentTimeNormalised);
 		string printed = Game.Run("key Escape", "wait 1.5");
 		Assert.Contains("[analytics] events panel {battlefield=battleA, state=Closed}", printed);
-		Assert.False(Visible(UIElement.ContextBar));
+		Assert.False(Game.Visible(UIElement.ContextBar));
 		Game.Run("tap ContextBar.ToggleContextBar", "wait 1.5", "drag 1400 700 1900 720 0.3", "wait 1.5");
-		Assert.False(Visible(UIElement.ContextBar));
+		Assert.False(Game.Visible(UIElement.ContextBar));
 	}
 
 	[Fact]
 	public void ACardOpensTheEventsMediaPagesWhichScrollAndCloseBackToTheBar()
 	{
-		StartMap();
-		string printed = Game.Run("tap ContextBar.SelectedDataItem PW_event_00 photo_BOP-AWM_E00822", "wait 2");
-		Assert.True(Visible(UIElement.MediaView));
+		StartMap(false);
+		// The first event's card has five areas across the bar (x 1368 to 2048): the third is its first photo.
+		string printed = Game.Run("tap MapNode.Selected", "wait 4", "drag 1700 768 1700 768 0.1", "wait 2");
+		Assert.True(Game.Visible(UIElement.MediaView));
 		Assert.Contains("label UI Root/Camera/MediaView/eventName \"IN DETAIL: THE BATTLE OF POLYGON WOOD\"", Screen());
 		Assert.Contains("{battlefield=battleA, name=Memorialising Polygon Wood, id=photo_BOP-AWM_E00822}", printed);
 		Assert.Contains("{battlefield=battleA, name=Polygon Wood after the Battle, id=photo_BOP-AWM_E01912}", Game.Run("tap MediaView.ScrollNext", "wait 1"));
@@ -60,8 +59,8 @@ public class MediaTests
 		Assert.True(profile.GetContentExplored("PW_event_00"));
 		Assert.True(profile.GetContentExplored("photo_BOP-AWM_E00822"));
 		printed = Game.Run("tap MediaView.CloseMediaView", "wait 1.5");
-		Assert.False(Visible(UIElement.MediaView));
-		Assert.True(Visible(UIElement.ContextBar));
+		Assert.False(Game.Visible(UIElement.MediaView));
+		Assert.True(Game.Visible(UIElement.ContextBar));
 		Assert.Contains("[analytics] map screen {battlefield=battleA}", printed);
 	}
 
@@ -70,11 +69,22 @@ public class MediaTests
 	{
 		StartMap();
 		Game.Run("tap ContextBar.SelectedDataItem PW_event_40 person_Charles_Henry_Brand", "wait 2", "tap MediaView.PlusButtonPressed", "wait 2");
-		Assert.True(Visible(UIElement.ProfileView));
+		Assert.True(Game.Visible(UIElement.ProfileView));
 		Assert.Contains("label UI Root/Camera/ProfileView/profileName \"CHARLES HENRY BRAND\"", Screen());
 		Game.Run("key Escape", "wait 1.5");
-		Assert.False(Visible(UIElement.ProfileView));
-		Assert.True(Visible(UIElement.MediaView));
+		Assert.False(Game.Visible(UIElement.ProfileView));
+		Assert.True(Game.Visible(UIElement.MediaView));
+		Assert.Contains("[analytics] map screen {battlefield=battleA}", Game.Run("key Escape", "wait 1.5"));
+		Assert.False(Game.Visible(UIElement.MediaView));
+	}
+
+	[Fact]
+	public void ACardsVideoAreaOpensItsVideoPage()
+	{
+		StartMap(false, eBattle.battleB);
+		string printed = Game.Run("tap MapNode.Selected", "wait 4", "drag 1400 768 1400 768 0.1", "wait 3");
+		Assert.Contains("id=videoIndex_dio1}", printed);
+		Assert.Contains("[video] video/diorama_vid1.mp4", printed);
 	}
 
 	[Fact]
@@ -96,8 +106,8 @@ public class MediaTests
 		StartMap();
 		Game.Run("tap ContextBar.SelectedDataItem PW_event_00 person_Sir_Douglas_Haig", "wait 2");
 		Assert.Contains("id=person_William_Riddell_Birdwood}", Game.Run("drag 1000 500 1000 1000 0.4", "wait 1.5"));
-		Assert.True(Visible(UIElement.MediaView));
+		Assert.True(Game.Visible(UIElement.MediaView));
 		Game.Run("drag 600 800 1200 820 0.3", "wait 1.5");
-		Assert.False(Visible(UIElement.MediaView));
+		Assert.False(Game.Visible(UIElement.MediaView));
 	}
 }

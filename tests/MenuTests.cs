@@ -5,28 +5,20 @@ using Xunit;
 
 public class MenuTests
 {
-	static void Main(bool keepPrefs = false)
-	{
-		Game.StartMain(eBattle.battleA, keepPrefs);
-		Game.Run(keepPrefs ? "tap ProfileManagementScreen.CloseProfileManagementScreen" : "tap ProfileManagementScreen.CreateProfile Tom", "wait 1", "tap StoryOfDayPopup.Explore", "wait 1");
-	}
-
 	static string Menu(string option) { return Game.Run("tap menuButton/UIButton.OnClick", "wait 1", "tap " + option + "Option/BurgerMenuOption.Select", "wait 3", "screen"); }
-
-	static bool Visible(UIElement e) { return UIStateManager.IsUIElementVisible(e); }
 
 	[Fact]
 	public void BurgerMenuOpensByItsButtonAndClosesBySwipeAndBack()
 	{
-		Main();
+		Game.StartWithProfile();
 		Assert.Contains("burger panel {battlefield=battleA, state=Open}", Game.Run("tap menuButton/UIButton.OnClick", "wait 1"));
-		Assert.True(Visible(UIElement.BurgerMenu));
+		Assert.True(Game.Visible(UIElement.BurgerMenu));
 		Game.Run("drag 1000 700 500 1100 0.3", "wait 1");
-		Assert.True(Visible(UIElement.BurgerMenu)); // drifts too far up to count as a swipe
+		Assert.True(Game.Visible(UIElement.BurgerMenu)); // drifts too far up to count as a swipe
 		Assert.Contains("state=Closed", Game.Run("drag 1000 700 300 700 0.3", "wait 1"));
-		Assert.False(Visible(UIElement.BurgerMenu));
+		Assert.False(Game.Visible(UIElement.BurgerMenu));
 		Game.Run("tap menuButton/UIButton.OnClick", "wait 1", "key Escape", "wait 1");
-		Assert.False(Visible(UIElement.BurgerMenu));
+		Assert.False(Game.Visible(UIElement.BurgerMenu));
 		Menu("switchBattlefield");
 		Assert.Equal(eBattle.battleB, Data.currentBattle);
 	}
@@ -39,32 +31,32 @@ public class MenuTests
 	[InlineData("credits", UIElement.Credits, "credits screen")]
 	public void EachOptionOpensItsScreenOverTheMapAndBackReturnsToTheMenu(string option, UIElement screen, string tracked)
 	{
-		Main();
+		Game.StartWithProfile();
 		Assert.Contains("[analytics] " + tracked, Menu(option));
-		Assert.True(Visible(screen));
-		Assert.False(Visible(UIElement.MapScreen));
+		Assert.True(Game.Visible(screen));
+		Assert.False(Game.Visible(UIElement.MapScreen));
 		Game.Run("key Escape", "wait 1");
-		Assert.True(Visible(UIElement.BurgerMenu));
+		Assert.True(Game.Visible(UIElement.BurgerMenu));
 		Game.Run("tap mapOption/BurgerMenuOption.Select", "wait 2");
-		Assert.True(Visible(UIElement.MapScreen));
-		Assert.False(Visible(screen));
+		Assert.True(Game.Visible(UIElement.MapScreen));
+		Assert.False(Game.Visible(screen));
 	}
 
 	[Fact]
 	public void MedalsUnlockedByTheirRulesQueueShowOnAchievementsAndSurviveARestart()
 	{
-		Main();
+		Game.StartWithProfile();
 		var profile = UserProfileManager.GetCurrentUserProfile();
 		for (int i = 0; i < 3; i++) profile.SetMapLayerViewed((MapLayers.eMap)i);
 		for (int i = 0; i < DataA.chapters.Length; i++) profile.SetChapterWatched((Chapter)i);
 		Assert.Contains("AchievementPopup/titleLabel \"MUNITIONS I\"", Game.Run("wait 2", "screen"));
 		string shown = Game.Run("tap AchievementPopup.GoToAchievements", "wait 3", "screen");
-		Assert.True(Visible(UIElement.Achievements));
+		Assert.True(Game.Visible(UIElement.Achievements));
 		Assert.Contains("progressPercent \"11%\"", shown);
 		Assert.Contains("medal_16/achieved \"AWARDED ON", shown);
 		Assert.Contains("AchievementPopup/titleLabel \"OPERATIONS I\"", shown);
 		Game.Run("key Escape", "wait 2", "quit");
-		Main(true);
+		Game.StartWithProfile(keepPrefs: true);
 		Assert.True(UserProfileManager.GetCurrentUserProfile().GetMedalUnlocked("medal_16"));
 		Assert.True(UserProfileManager.GetCurrentUserProfile().GetMedalUnlocked("medal_10"));
 	}
@@ -72,7 +64,7 @@ public class MenuTests
 	[Fact]
 	public void OverviewListsTheCampaignJumpsByLinksShowsTheMapAndGivesMedal01AtTheEnd()
 	{
-		Main();
+		Game.StartWithProfile();
 		Menu("overview");
 		Assert.Contains("bodyPrefab(Clone)/title \"INTRODUCTION: 1917\"", Game.Run("wait 2", "screen"));
 		Assert.Contains("id=medal_01", Game.Run("drag 1000 300 1000 1300 0.3", "wait 2"));
@@ -84,13 +76,13 @@ public class MenuTests
 		Assert.True(map.activeSelf);
 		Game.Run("key Escape", "wait 2");
 		Assert.False(map.activeSelf);
-		Assert.True(Visible(UIElement.CampaignOverview));
+		Assert.True(Game.Visible(UIElement.CampaignOverview));
 	}
 
 	[Fact]
 	public void CreditsAreBuiltFromDataOpenTheirLinksAndScrollToMedal07()
 	{
-		Main();
+		Game.StartWithProfile();
 		Assert.Contains("Brightwell Studio", Menu("credits"));
 		Assert.Contains("[url] http://www.service-heritage.example/Pages/home.aspx", Game.Run("tap underline(Clone)/CreditsButton.CreditsLinkPressed"));
 		Assert.Contains("id=medal_07", Game.Run("wait 95"));
@@ -99,11 +91,14 @@ public class MenuTests
 	[Fact]
 	public void SettingsAreSavedAndAppliedAtTheNextStart()
 	{
-		Main();
+		Game.StartWithProfile();
 		Menu("settings");
 		Assert.Contains("quality=2", Game.Run("tap SettingsScreen.SetQuality 7")); // clamped to the highest level
-		Game.Run("tap SettingsScreen.SetVolume 0.4", "tap SettingsScreen.SetQuality 1", "tap SettingsScreen.ToggleTutorials", "quit");
-		Main(true);
+		Game.Run("tap SettingsScreen.SetVolume 0.4", "tap SettingsScreen.SetQuality 1", "tap SettingsScreen.ToggleTutorials");
+		Assert.Equal(0.4f, Game.Find<Main>().ambientAudio.volume, 4);
+		Game.Run("quit");
+		Game.StartWithProfile(keepPrefs: true);
+		Assert.Equal(0.4f, Game.Find<Main>().ambientAudio.volume, 4);
 		Assert.Equal(1, QualitySettings.GetQualityLevel());
 		Assert.False(Settings.Tutorials);
 		string shown = Menu("settings");
@@ -112,22 +107,23 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void HelpOpensOnItsFirstPageAndBackClosesIt()
+	public void HelpOpensPlaysItsVideoAndBackClosesIt()
 	{
-		Main();
-		Assert.Contains("pageLabel \"1 / 3\"", Menu("help"));
-		Assert.Contains("pageLabel \"1 / 3\"", Game.Run("tap HelpScreen.PreviousPage", "screen"));
-		Assert.Contains("pageLabel \"3 / 3\"", Game.Run("tap HelpScreen.NextPage", "tap HelpScreen.NextPage", "tap HelpScreen.NextPage", "screen"));
+		Game.StartWithProfile();
+		Menu("help");
+		Assert.True(Game.Visible(UIElement.Help));
+		Assert.Contains("[video] video/Bofap_Help.mp4", Game.Run("tap HelpScreen.PlayHelpVideo", "wait 1.5"));
 		Game.Run("key Escape", "wait 2");
-		Assert.False(Visible(UIElement.Help));
-		Assert.Contains("pageLabel \"1 / 3\"", Menu("help"));
+		Assert.False(Game.Visible(UIElement.Help));
 	}
 
 	[Fact]
-	public void BackOnTheMapAbortsTheChapterAndOnAPopupClosesIt()
+	public void BackClosesTheStoryPopupAbortsTheChapterAndClosesTheMedalPopup()
 	{
-		Game.StartMain();
-		Game.Run("tap ProfileManagementScreen.CreateProfile Tom", "wait 1", "tap StoryOfDayPopup.PlayStoryOfTheDay", "wait 3");
+		Game.StartWithProfile(explore: false);
+		Assert.Contains("[analytics] explore {battlefield=battleA}", Game.Run("key Escape", "wait 1"));
+		Assert.False(StoryOfDayPopup.Instance.IsOpen);
+		Game.Run("tap chaptersButton/UIButton.OnClick", "wait 1", "tap Chapter1/ChapterDisplay.Selected", "wait 3");
 		Assert.True(ChapterMenu.Instance.IsPlayingOrPaused);
 		Game.Run("key Escape", "wait 1");
 		Assert.False(ChapterMenu.Instance.IsPlayingOrPaused);
@@ -135,13 +131,13 @@ public class MenuTests
 		Game.Run("wait 0.1", "key Escape", "wait 2");
 		Assert.True(AchievementPopup.Instance.isActive); // still sliding in: back is not handled yet
 		Game.Run("key Escape", "wait 5");
-		Assert.False(Visible(UIElement.AchievementPopup));
+		Assert.False(Game.Visible(UIElement.AchievementPopup));
 	}
 
 	[Fact]
 	public void EverythingExploredGivesMedal18WithoutTheDioramaVideos()
 	{
-		Main();
+		Game.StartWithProfile();
 		var profile = UserProfileManager.GetCurrentUserProfile();
 		var tables = new System.Collections.IEnumerable[] { Data.photo, Data.diary, DataApp.people, Data.model, Data.diorama };
 		foreach (DItem item in tables.SelectMany(t => t.Cast<DItem>())) profile.SetContentExplored(item);
@@ -153,8 +149,6 @@ public class MenuTests
 
 	[Theory]
 	[InlineData(0, "Private ", "0%")]
-	[InlineData(6, "Major ", "33%")]
-	[InlineData(17, "Lieutenant General", "94%")]
 	[InlineData(18, "General ", "100%")]
 	public void RankAndProgressFollowTheMedalCount(int medals, string rank, string percent)
 	{

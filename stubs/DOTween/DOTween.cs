@@ -95,7 +95,9 @@ namespace DG.Tweening
 			foreach (Tween t in tweens.ToArray()) {
 				if (!t.active) continue;
 				if (t.target is UnityEngine.Object o && o == null) { t.Kill(); continue; }
-				t.Advance(Time.deltaTime);
+				// Safe mode: a tween whose callback throws is dropped with a warning; the others go on.
+				try { t.Advance(Time.deltaTime); }
+				catch (Exception e) { Debug.LogWarning("Tween dropped, its callback failed: " + e.GetType().Name + " " + e.Message); t.Kill(); }
 			}
 		}
 

@@ -180,6 +180,9 @@ namespace UnityEngine
 		}
 		internal override bool OverlapPoint(Vector2 p)
 		{
+			// A box of no size (as on a node scaled to 0) holds no point.
+			Vector3 s = transform.lossyScale;
+			if (size.x * s.x == 0 || size.y * s.y == 0) return false;
 			Vector3 l = transform.InverseTransformPoint(new Vector3(p.x, p.y, transform.position.z)) - (Vector3)offset;
 			return Math.Abs(l.x) <= size.x / 2 && Math.Abs(l.y) <= size.y / 2;
 		}

@@ -126,9 +126,14 @@ namespace UnityEngine
 			if (slash >= 0) { obj = spec.Substring(0, slash); spec = spec.Substring(slash + 1); dot = spec.LastIndexOf('.'); }
 			if (dot < 0) { Print("[tap] expected Class.Method: " + spec); return null; }
 			string cls = spec.Substring(0, dot), method = spec.Substring(dot + 1);
-			// An active component first; else a closed screen's (a button's target may sit in a hidden screen, as the events bar's does).
-			var found = GameObject.all.Where(g => g.InScene && (obj == null || g.name == obj || PathOf(g).EndsWith("/" + obj))).OrderBy(g => !g.activeInHierarchy)
+			// Object#N: the Nth of several objects of that name.
+			int nth = 0, hash = obj == null ? -1 : obj.LastIndexOf('#');
+			if (hash > 0 && int.TryParse(obj.Substring(hash + 1), out nth)) obj = obj.Substring(0, hash);
+			var found = GameObject.all.Where(g => g.InScene && (obj == null || g.name == obj || PathOf(g).EndsWith("/" + obj)))
 				.SelectMany(g => g.comps.ToArray()).Where(c => !c.destroyed && (c.GetType().Name == cls || c.GetType().FullName == cls)).ToList();
+			if (nth > 0) found = found.Skip(nth - 1).Take(1).ToList();
+			// An active component first; else a closed screen's (a button's target may sit in a hidden screen, as the events bar's does).
+			found = found.OrderBy(c => !c.gameObject.activeInHierarchy).ToList();
 			var comp = found.FirstOrDefault(c => c.gameObject.activeInHierarchy && (!(c is Behaviour b) || b.enabled)) ?? found.FirstOrDefault();
 			if (comp == null) { Print("[tap] no active " + cls + (obj == null ? "" : " on " + obj)); return null; }
 			MethodInfo m = null;
@@ -190,9 +195,11 @@ namespace UnityEngine
 			foreach (var c in comps)
 			{
 				string kind = c.GetType().Name;
-				if (kind != "UILabel" && kind != "UISprite") continue;
+				if (kind != "UILabel" && kind != "UISprite" && kind != "UITexture") continue;
 				string alpha = Get(c, "alpha") is float f ? " alpha " + F(f) : "";
-				if (kind == "UILabel") sb.AppendLine("label " + PathOf(c.gameObject) + " \"" + Get(c, "text") + "\"" + alpha);
+				var at = c.transform.localPosition;
+				if (kind == "UITexture") sb.AppendLine("texture " + PathOf(c.gameObject) + alpha + " position (" + F(at.x) + ", " + F(at.y) + ")");
+				else if (kind == "UILabel") sb.AppendLine("label " + PathOf(c.gameObject) + " \"" + Get(c, "text") + "\"" + alpha);
 				else sb.AppendLine("sprite " + PathOf(c.gameObject) + " \"" + Get(c, "spriteName") + "\"" + alpha + " width " + Get(c, "width"));
 			}
 			foreach (var l in GUIRecord.LastFrame) sb.AppendLine("gui " + l);
