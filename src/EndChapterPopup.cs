@@ -4,7 +4,7 @@ using UnityEngine;
 /// Shown when a chapter has played to its end: replay it or go on exploring. Its content is the
 /// children of its object.
 /// </summary>
-public class EndChapterPopup : MonoSingleton<EndChapterPopup>
+public class EndChapterPopup : MapPopup<EndChapterPopup>
 {
 	[SerializeField]
 	private UILabel titleLabel;
@@ -12,12 +12,6 @@ public class EndChapterPopup : MonoSingleton<EndChapterPopup>
 	private UILabel timeLabel;
 
 	private DChapter chapter;
-
-	protected override void Awake()
-	{
-		base.Awake();
-		SetVisible(false);
-	}
 
 	/// <summary>
 	/// Marks the chapter watched; after the battle's last chapter the story complete popup opens
@@ -61,28 +55,6 @@ public class EndChapterPopup : MonoSingleton<EndChapterPopup>
 	{
 		Data.tracking.chapter_explore.Track(Data.currentBattle.ToString(), chapter.name);
 		Close();
-	}
-
-	private void Close()
-	{
-		SetVisible(false);
-		// The popups open over the map, whose back handling then takes over again.
-		if (UIStateManager.IsUIElementVisible(UIElement.MapScreen))
-		{
-			Main.RegisterMapscreenBackButton();
-		}
-		else
-		{
-			InputManager.DeregisterBackButton(true);
-		}
-	}
-
-	private void SetVisible(bool visible)
-	{
-		for (int i = 0; i < transform.childCount; i++)
-		{
-			transform.GetChild(i).gameObject.SetActive(visible);
-		}
 	}
 
 	private bool ProcessBackButton()

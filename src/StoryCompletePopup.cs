@@ -4,7 +4,7 @@ using UnityEngine;
 /// Shown after the battle's last chapter: the aftermath, then explore, campaign overview or the
 /// other battle. Its content is the children of its object.
 /// </summary>
-public class StoryCompletePopup : MonoSingleton<StoryCompletePopup>
+public class StoryCompletePopup : MapPopup<StoryCompletePopup>
 {
 	[SerializeField]
 	private UILabel aftermathTitleLabel;
@@ -22,12 +22,6 @@ public class StoryCompletePopup : MonoSingleton<StoryCompletePopup>
 	private UILabel nextBattleTitleLabel;
 	[SerializeField]
 	private UILabel nextBattleLabel;
-
-	protected override void Awake()
-	{
-		base.Awake();
-		SetVisible(false);
-	}
 
 	public void Init()
 	{
@@ -70,28 +64,6 @@ public class StoryCompletePopup : MonoSingleton<StoryCompletePopup>
 		Data.tracking.story_complete_switch_campaign.Track(Data.currentBattle.ToString(), other.ToString());
 		Close();
 		MonoSingleton<Main>.Instance.StartSwitchBattlefield();
-	}
-
-	private void Close()
-	{
-		SetVisible(false);
-		// The popups open over the map, whose back handling then takes over again.
-		if (UIStateManager.IsUIElementVisible(UIElement.MapScreen))
-		{
-			Main.RegisterMapscreenBackButton();
-		}
-		else
-		{
-			InputManager.DeregisterBackButton(true);
-		}
-	}
-
-	private void SetVisible(bool visible)
-	{
-		for (int i = 0; i < transform.childCount; i++)
-		{
-			transform.GetChild(i).gameObject.SetActive(visible);
-		}
 	}
 
 	private bool ProcessBackButton()

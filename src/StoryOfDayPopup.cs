@@ -4,7 +4,7 @@ using UnityEngine;
 /// Offered when a battle opens: explore the map freely or play the story from its first chapter.
 /// Its content is the children of its object.
 /// </summary>
-public class StoryOfDayPopup : MonoSingleton<StoryOfDayPopup>
+public class StoryOfDayPopup : MapPopup<StoryOfDayPopup>
 {
 	[SerializeField]
 	private UILabel titleLabel;
@@ -18,12 +18,6 @@ public class StoryOfDayPopup : MonoSingleton<StoryOfDayPopup>
 	private UILabel exploreLabel;
 
 	public bool IsOpen { get; private set; }
-
-	protected override void Awake()
-	{
-		base.Awake();
-		SetVisible(false);
-	}
 
 	public void Init()
 	{
@@ -57,27 +51,10 @@ public class StoryOfDayPopup : MonoSingleton<StoryOfDayPopup>
 		ChapterMenu.Instance.PlayChapter(Chapter.Chapter1);
 	}
 
-	private void Close()
-	{
-		SetVisible(false);
-		// The popups open over the map, whose back handling then takes over again.
-		if (UIStateManager.IsUIElementVisible(UIElement.MapScreen))
-		{
-			Main.RegisterMapscreenBackButton();
-		}
-		else
-		{
-			InputManager.DeregisterBackButton(true);
-		}
-	}
-
-	private void SetVisible(bool visible)
+	protected override void SetVisible(bool visible)
 	{
 		IsOpen = visible;
-		for (int i = 0; i < transform.childCount; i++)
-		{
-			transform.GetChild(i).gameObject.SetActive(visible);
-		}
+		base.SetVisible(visible);
 	}
 
 	private bool ProcessBackButton()
