@@ -7,7 +7,7 @@ using UnityEngine;
 /// profile, log out. It cannot be closed while no profile is loaded. Its content is the children
 /// of its object.
 /// </summary>
-public class ProfileManagementScreen : MonoSingleton<ProfileManagementScreen>
+public class ProfileManagementScreen : MapPopup<ProfileManagementScreen>
 {
 	private enum Page
 	{
@@ -42,12 +42,6 @@ public class ProfileManagementScreen : MonoSingleton<ProfileManagementScreen>
 	private List<UILabel> rows = new List<UILabel>();
 
 	public bool IsOpen { get; private set; }
-
-	protected override void Awake()
-	{
-		base.Awake();
-		SetVisible(false);
-	}
 
 	/// <summary>
 	/// returningUser greets the loaded profile; otherwise, or with none loaded, it opens on the
@@ -204,13 +198,10 @@ public class ProfileManagementScreen : MonoSingleton<ProfileManagementScreen>
 		nameInput.gameObject.SetActive(page == Page.Create);
 	}
 
-	private void SetVisible(bool visible)
+	protected override void SetVisible(bool visible)
 	{
 		IsOpen = visible;
-		for (int i = 0; i < transform.childCount; i++)
-		{
-			transform.GetChild(i).gameObject.SetActive(visible);
-		}
+		base.SetVisible(visible);
 	}
 
 	private bool ProcessBackButton()
