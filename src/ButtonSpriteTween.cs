@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows pressedSprite on the target sprite (this object's when none) while the button is pressed,
+/// Shows pressedSprite on this object's sprite while the button is pressed,
 /// normalSprite otherwise. Changing either name updates the sprite shown at once.
 /// </summary>
 public class ButtonSpriteTween : ButtonTween
