@@ -150,7 +150,9 @@ public class ContextBar : ManagedTimeView
 			touchDragVector += InputManager.TouchPosition - touchPos;
 			if (touchDragVector.x > Screen.height * 0.15f && Mathf.Abs(touchDragVector.y) < Screen.height * 0.1f)
             {
-                UIStateManager.SetUIElementActive(UIElement.ContextBar, false, true);
+                touching = false;
+                SetContextBarActive(false);
+                Main.RegisterMapscreenBackButton();
             }
         }
 
@@ -318,9 +320,9 @@ public class ContextBar : ManagedTimeView
                 // Momentum decays by 7.5% each frame once the finger is lifted.
                 dragMomentum *= 0.925f;
             }
-            // Momentum below 0.1, including any negative value, hands control of the scroll back
+            // Momentum below 0.1 in size, in either direction, hands control of the scroll back
             // to timeline updates.
-            if (dragMomentum < 0.1f)
+            if (Mathf.Abs(dragMomentum) < 0.1f)
             {
                 timeChangedFromDragging = false;
             }

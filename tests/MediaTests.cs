@@ -40,8 +40,11 @@ public class MediaTests
 		string printed = Game.Run("key Escape", "wait 1.5");
 		Assert.Contains("[analytics] events panel {battlefield=battleA, state=Closed}", printed);
 		Assert.False(Game.Visible(UIElement.ContextBar));
-		Game.Run("tap ContextBar.ToggleContextBar", "wait 1.5", "drag 1400 700 1900 720 0.3", "wait 1.5");
+		Game.Run("tap ContextBar.ToggleContextBar", "wait 1.5");
+		printed = Game.Run("drag 1400 700 1900 720 0.3", "wait 1.5");
 		Assert.False(Game.Visible(UIElement.ContextBar));
+		Assert.Contains("[analytics] events panel {battlefield=battleA, state=Closed}", printed); // a swipe closes as the button does
+		Assert.False(ContextBar.IsTouching);
 	}
 
 	[Fact]
