@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// One timed step of a story scene; arguments is a text block of key=value lines.
@@ -174,7 +175,7 @@ public class DScene
 			
 			for(int i=0; i < path.Length; i++)
 			{
-				values[i] = path[i].x+","+path[i].y+","+path[i].z;	
+				values[i] = path[i].x.ToString(CultureInfo.InvariantCulture)+","+path[i].y.ToString(CultureInfo.InvariantCulture)+","+path[i].z.ToString(CultureInfo.InvariantCulture);	
 			}
 			
 			SetArgumentValue("path", string.Join(",", values));
@@ -187,7 +188,7 @@ public class DScene
 		
 		bool straight = GetArgumentValue("straight") == "true";
 		// A non-numeric curveHeight throws here, unlike path values, which fall back to 0.
-		float curveHeight = (GetArgumentValue("curveHeight") == string.Empty) ? 0 : (float.Parse(GetArgumentValue("curveHeight")));
+		float curveHeight = (GetArgumentValue("curveHeight") == string.Empty) ? 0 : (float.Parse(GetArgumentValue("curveHeight"), CultureInfo.InvariantCulture));
 		
 		if (p.Length > 0)
 		{
@@ -201,7 +202,7 @@ public class DScene
 				string s = sPath[j].Replace(" ", string.Empty);			
 				
 				float result;
-				if(float.TryParse(s, out result))
+				if(float.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out result))
 				{
 					fPath[j] = result;
 				}
@@ -260,8 +261,8 @@ public class DScene
 					path = new Vector3[segments];
 					for(int i=0; i < path.Length; i++)
 					{						
-						// A distance of 3 or less gives a single point and divides by zero here.
-						float percentage = (float)i / (path.Length-1);
+						// A distance of 3 or less gives a single point, placed at a.
+						float percentage = (path.Length > 1) ? (float)i / (path.Length-1) : 0;
 						
 						path[i] = a + percentage * Vector3.Distance(a, b) * (b-a).normalized;
 					}
