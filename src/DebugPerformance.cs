@@ -110,8 +110,12 @@ public class DebugPerformance : MonoBehaviour
 				delegate () {
 					// Camera.main only returns enabled cameras, so the reference is kept for "On";
 					// pressing "On" before any "Off" leaves camMain null.
-					camMain = Camera.main;
-					Camera.main.enabled = false;
+					Camera cam = Camera.main;
+					if (cam)
+					{
+						camMain = cam;
+						cam.enabled = false;
+					}
 				},
 				delegate () {
 					camMain.enabled = true;
