@@ -10,13 +10,14 @@ public class DebugCamera : MonoBehaviour
 	bool isExpanded;
 	
 	/// <summary>
-	/// Placed from the screen width once, at creation; later resolution changes do not move it.
+	/// Placed from the screen width each frame, so a resolution change moves it.
 	/// </summary>
-	Rect screenArea = new Rect(Screen.width-100-170-120-170, 0, 170, Screen.height);
+	Rect screenArea;
 	
 	#region OnGUI
 	void OnGUI()
 	{			
+		screenArea = new Rect(Screen.width-100-170-120-170, 0, 170, Screen.height);
 		GUILayout.BeginArea(screenArea);
 		
 		GUILayoutOption height = GUILayout.MinHeight(35);

@@ -13,11 +13,12 @@ public class DebugChapters : MonoBehaviour
 	/// <summary>
 	/// Sits further left than the camera overlay so the panels do not overlap.
 	/// </summary>
-	Rect screenArea = new Rect(Screen.width-100-170-120-170-170-170, 0, 170, Screen.height);
+	Rect screenArea;
 	
 	#region OnGUI
 	void OnGUI()
 	{			
+		screenArea = new Rect(Screen.width-100-170-120-170-170-170, 0, 170, Screen.height);
 		GUILayout.BeginArea(screenArea);
 		
 		GUILayoutOption height = GUILayout.MinHeight(22);

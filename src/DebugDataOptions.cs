@@ -9,7 +9,7 @@ public class DebugDataOptions : MonoBehaviour
 	
 	bool isExpanded;	
 	
-	Rect screenArea = new Rect(Screen.width-100-170, 0, 170, Screen.height);
+	Rect screenArea;
 	
 	public delegate void DLoadMethod(System.Action CallDoneLoadded);
 		
@@ -27,6 +27,7 @@ public class DebugDataOptions : MonoBehaviour
 	#region OnGUI
 	void OnGUI()
 	{			
+		screenArea = new Rect(Screen.width-100-170, 0, 170, Screen.height);
 		GUILayout.BeginArea(screenArea);
 		
 		GUILayoutOption height = GUILayout.MinHeight(35);

@@ -18,7 +18,7 @@ public class DebugPerformance : MonoBehaviour
 	/// margin, so the panels sit side by side without overlapping; changing any panel's width means
 	/// updating these sums.
 	/// </summary>
-	private Rect screenArea = new Rect(Screen.width - 100 - 170f - 120f, 0f, width, Screen.height);
+	private Rect screenArea;
 
 	/// <summary>
 	/// These two lists are parallel and indexed together: the state of label N lives at the same
@@ -38,6 +38,7 @@ public class DebugPerformance : MonoBehaviour
 	/// </summary>
 	void OnGUI()
 	{
+		screenArea = new Rect(Screen.width - 100 - 170f - 120f, 0f, width, Screen.height);
 		GUILayout.BeginArea(screenArea);
 		
 		GUILayoutOption btn_height = GUILayout.MinHeight(35);

@@ -36,7 +36,7 @@ public class DebugScenes : MonoBehaviour
 	/// Same layout rule as the other panels: the offset sums the widths of the panels to its right,
 	/// so this one sits two 170 px slots further left.
 	/// </summary>
-	private Rect screenArea = new Rect(Screen.width - 100 - 170f - 120f - 170f - 170f, 0f, width, Screen.height);
+	private Rect screenArea;
 
 	float timeScale = 1f;
 	float timeOffset = 0f;
@@ -92,6 +92,7 @@ public class DebugScenes : MonoBehaviour
 	
 	void OnGUI()
 	{
+		screenArea = new Rect(Screen.width - 100 - 170f - 120f - 170f - 170f, 0f, width, Screen.height);
 		GUILayout.BeginArea(screenArea);
 		
 		GUILayoutOption btn_height = GUILayout.MinHeight(22);

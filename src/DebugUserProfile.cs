@@ -9,10 +9,11 @@ public class DebugUserProfile : MonoBehaviour
     /// The offset skips four 170 px panels and one 120 px panel plus the margin, placing this panel
     /// furthest left.
     /// </summary>
-    private Rect screenArea = new Rect(Screen.width - 100 - 170 - 120 - 170 - 170 - 170 - 170, 0, width, Screen.height);
+    private Rect screenArea;
 
     void OnGUI()
     {
+        screenArea = new Rect(Screen.width - 100 - 170 - 120 - 170 - 170 - 170 - 170, 0, width, Screen.height);
         GUILayout.BeginArea(screenArea);
         
         GUILayoutOption btn_height = GUILayout.MinHeight(35);

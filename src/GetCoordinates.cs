@@ -7,11 +7,11 @@ using UnityEngine;
 public class GetCoordinates : MonoBehaviour {
 
 	/// <summary>
-	/// Rects are built from Screen.width when the component is created, so a later resolution
-	/// change does not move them.
+	/// Rects are built from Screen.width at Start, so a later resolution change does not move
+	/// them.
 	/// </summary>
-	Rect collapseBtn = new Rect (Screen.width - 100, 0, 100, 35);
-	Rect panel = new Rect(Screen.width-250, 35, 250, 500);
+	Rect collapseBtn;
+	Rect panel;
 	Rect panelInner;
 	bool collapsed = true;
 	bool objectSelectionMode = false;
@@ -23,6 +23,8 @@ public class GetCoordinates : MonoBehaviour {
 	/// The inner area depends on panel, so it is built once panel is set.
 	/// </summary>
 	private void Start() {
+		collapseBtn = new Rect (Screen.width - 100, 0, 100, 35);
+		panel = new Rect(Screen.width-250, 35, 250, 500);
 		panelInner = new Rect(panel.x + 10, panel.y + 10, panel.width-20, panel.height-20);
 	}
 	

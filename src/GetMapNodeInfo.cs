@@ -11,13 +11,15 @@ public class GetMapNodeInfo : MonoBehaviour {
 	/// <summary>
 	/// Placed one button height below the coordinates panel toggle so the two do not overlap.
 	/// </summary>
-	Rect collapseBtn = new Rect (Screen.width - 100, 35, 100, 35);
-	Rect panel = new Rect(Screen.width-250, 70, 250, 500);
+	Rect collapseBtn;
+	Rect panel;
 	Rect panelInner;
 	
 	bool collapsed = true;
 
 	private void Start() {
+		collapseBtn = new Rect (Screen.width - 100, 35, 100, 35);
+		panel = new Rect(Screen.width-250, 70, 250, 500);
 		panelInner = new Rect(panel.x + 10, panel.y + 10, panel.width-20, panel.height-20);
 	}
 
