@@ -291,7 +291,8 @@ public class DioramaViewer : MediaLayoutItem
 	{
 		Debug.Log("DIORAMA UNLOAD DATA");
 
-		Destroy(currentDiorama.gameObject);
+		if (currentDiorama != null)
+			Destroy(currentDiorama.gameObject);
 		Destroy(modelTransform.gameObject);
 		Destroy(markerTransform.gameObject);
 
