@@ -131,9 +131,9 @@ public class DragPanel : MonoBehaviour
             // tracking swipe to close
             touchDragVector += InputManager.TouchPosition - touchPos;
             // Horizontal travel beyond 15% of the screen height in the chosen direction closes the
-            // panel. Vertical drift must stay under 10%. swipeCloseFactor of -1 makes the
-            // threshold negative, so a leftward swipe is needed.
-            if (touchDragVector.x > Screen.height * 0.15f * swipeCloseFactor && Mathf.Abs(touchDragVector.y) < Screen.height * 0.1f)
+            // panel. Vertical drift must stay under 10%. swipeCloseFactor of -1 flips the
+            // sign of the travel, so a leftward swipe is needed.
+            if (touchDragVector.x * swipeCloseFactor > Screen.height * 0.15f && Mathf.Abs(touchDragVector.y) < Screen.height * 0.1f)
             {
                 // swipe close triggered
                 Touching = false;
