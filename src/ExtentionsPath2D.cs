@@ -74,6 +74,7 @@ public static class ExtentionsPath2D
 			
 			// clone start
 			Path2D newPath = current.Clone();
+			remainingStarts.Add(current);
 			// iterate through edges
 			for(int l=0; l<100; l++) {
 				// have edges
