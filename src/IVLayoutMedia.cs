@@ -62,6 +62,10 @@ public class IVLayoutMedia : IVLayoutItem
             {
                 if (category != videoEntries[i].category)
                 {
+                    if (rowPos != 0)
+                    {
+                        yStack -= 350f;
+                    }
                     category = videoEntries[i].category;
                     // iOffset picks the column; rowPos, which is reset with it, decides when the
                     // row ends.
