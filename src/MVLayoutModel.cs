@@ -33,7 +33,8 @@ public class MVLayoutModel : MediaLayoutItem
 			}
 			if (model == null)
 			{
-				// When the model fails to load, LoadingComplete is never called.
+				// When the model fails to load, loading still completes without a model.
+				LoadingComplete();
 				yield break;
 			}
 
