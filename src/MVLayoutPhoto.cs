@@ -64,7 +64,7 @@ public class MVLayoutPhoto : MediaLayoutItem {
 		yield return rr;
 		Texture photoTex = rr.asset as Texture;
 
-		int width = photoTex.width;
+		int width = photoTex != null ? photoTex.width : 0;
 		// Width 512 selects the portrait layout; the portrait image never reaches fullScreenPhoto.
 		if (width == 512) {
 			photoTexture.enabled = false;
