@@ -353,7 +353,7 @@ public class Main : MonoSingleton<Main>
 		}
 		else
 		{
-			return true;
+			return false;
 		}
 	}
 
