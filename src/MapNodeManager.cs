@@ -305,8 +305,8 @@ public class MapNodeManager : ManagedTimeView
 
 	/// <summary>
 	/// Exactly one matching chapter node is shown and the rest are hidden. chapterNodeActive ends
-	/// false if a later active node was hidden after the match. The method returns null when there
-	/// is no match.
+	/// true when there is a match, and false if there is none and an active node was hidden. The
+	/// method returns null when there is no match.
 	/// </summary>
 	public static ChapterMapNode ActivateChapterMapNode(DChapter chapter)
 	{
@@ -326,7 +326,7 @@ public class MapNodeManager : ManagedTimeView
 					if (Instance.chapterNodes[i].gameObject.activeSelf)
 					{
 						Instance.chapterNodes[i].gameObject.SetActive(false);
-						Instance.chapterNodeActive = false;
+						Instance.chapterNodeActive = chapterNode != null;
 					}
 				}
 			}
