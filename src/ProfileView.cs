@@ -190,7 +190,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 		{
 			// Rounds the scroll height to the nearest page; at 1.6 screens scrolled this gives
 			// page 2, at 1.4 it gives page 1.
-			this.currentSelected = (int)(this.dragPanel.CurrentHeight / (float)UIStateManager.ScreenHeight + 0.5f);
+			this.currentSelected = Mathf.Clamp((int)(this.dragPanel.CurrentHeight / (float)UIStateManager.ScreenHeight + 0.5f), 0, this.layouts.Count - 1);
 			if (this.currentSelected != this.lastSelected)
 			{
 				this.UpdateSelected(this.currentSelected, false);
