@@ -60,6 +60,9 @@ public abstract class MonoSingleton <T> : MonoBehaviour where T : MonoBehaviour
 	protected virtual void OnDestroy()
 	{
 		// After this, the next Instance access searches for or creates an instance again.
-		instance = null;
+		if( instance == this )
+		{
+			instance = null;
+		}
 	}
 }
