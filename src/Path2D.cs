@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 [Serializable]
 public class Path2D
@@ -143,14 +144,14 @@ public class Path2D
 				// Within snapRadius the touching end of this path is dropped, so the shared corner
 				// is not stored twice.
 				if(shortestDistance <= snapRadius) { Remove(0); }
-				// Prepending path unreversed puts its last point next to our start, not its first;
-				// for start-start meeting ends the join falls on the wrong end.
-				points.InsertRange(0, path.points);
-			}else if(shortestDistance == startEnd) { // align from start & end
-				if(shortestDistance <= snapRadius) { Remove(0); }
+				// Prepending path reversed puts its first point next to our start, so start-start
+				// meeting ends join there.
 				List<Vector2> reverseList = new List<Vector2>(path.points);
 				reverseList.Reverse();
 				points.InsertRange(0, reverseList);
+			}else if(shortestDistance == startEnd) { // align from start & end
+				if(shortestDistance <= snapRadius) { Remove(0); }
+				points.InsertRange(0, path.points);
 			}else if(shortestDistance == endStart) { // align from end & start
 				if(shortestDistance <= snapRadius) { Remove(this.length-1); }
 				points.AddRange(path.points);
@@ -471,15 +472,15 @@ public class Path2D
 				string line = dLines[i].Replace(" Z",string.Empty).Trim();
 				if(line.IndexOf("M ") == 0) { // start
 					string[] numbers = line.Replace("M ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					// float.Parse follows the current culture and throws on bad tokens or doubled
-					// spaces.
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					// float.Parse reads dot decimals whatever the culture, and throws on bad tokens or
+					// doubled spaces.
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					if(data.Length == 2) {
 						prev = new Vector2(data[0],-data[1]);
 					}
 				} else if(line.IndexOf("L ") == 0) { // draw point
 					string[] numbers = line.Replace("L ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					if(data.Length % 2 == 0) {
 						int wholeLength = Mathf.FloorToInt(((data.Length/2)));
 						for(int j=0;j<wholeLength;j++) {
@@ -490,7 +491,7 @@ public class Path2D
 					}
 				} else if(line.IndexOf("Q ") == 0) {
 					string[] numbers = line.Replace("Q ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					Path2D curve = new Path2D();
 					if(data.Length % 4 == 0) { // does have 4 floats in a row?
 						int wholeLength = Mathf.FloorToInt(((data.Length/4)));
@@ -548,13 +549,13 @@ public class Path2D
 				line = line.Replace(" Z",string.Empty).Trim();
 				if(line.IndexOf("M ") == 0) { // start
 					string[] numbers = line.Replace("M ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					if(data.Length == 2) {
 						shape.Add(new Vector2(data[0],-data[1]));
 					}
 				} else if(line.IndexOf("L ") == 0) { // draw point
 					string[] numbers = line.Replace("L ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					if(data.Length % 2 == 0) {
 						for(int j=0;j<Mathf.Floor((data.Length/2));j++) {
 							shape.Add(new Vector2(data[(j*2)],-data[(j*2)+1]));
@@ -589,14 +590,14 @@ public class Path2D
 					Path2D shape = new Path2D();
 					shapes.Add(shape);
 					string[] numbers = line.Replace("M ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					if(data.Length == 2) {
 						shape.Add(new Vector2(data[0],-data[1]));
 					}
 				} else if(line.IndexOf("L ") == 0) { // draw point
 					Path2D shape = shapes[shapes.Count-1];
 					string[] numbers = line.Replace("L ",string.Empty).Split(new string[]{" "},StringSplitOptions.None);
-					float[] data = Array.ConvertAll (numbers, new Converter<string, float>(float.Parse));
+					float[] data = Array.ConvertAll (numbers, s => float.Parse(s, CultureInfo.InvariantCulture));
 					if(data.Length % 2 == 0) {
 						for(int j=0;j<Mathf.Floor((data.Length/2));j++) {
 							shape.Add(new Vector2(data[(j*2)],-data[(j*2)+1]));
