@@ -248,7 +248,7 @@ public class Path2DMesh {
 		
 		for (i = 0; i < path2D.length; i++) {
 			int a = (i + 0) % path2D.length;
-			int b = (i + 1) % path2D.length;
+			int b = (i == path2D.length - 1 && i > 0) ? i - 1 : (i + 1) % path2D.length;
 			Vector3 start = new Vector3(path2D[a].x, 0, path2D[a].y);
 			Vector3 end = new Vector3(path2D[b].x, 4, path2D[b].y);
 
@@ -266,8 +266,8 @@ public class Path2DMesh {
 			// Cross(f, f + up) equals Cross(f, up), so P is horizontal and perpendicular to the
 			// segment.
 			Vector3 P = Vector3.Cross(forward, forward + Vector3.up).normalized;
-			// The last point has no next point. b wraps to 0, so the direction points back toward
-			// the start, and P is negated.
+			// The last point has no next point. b is the previous point, so the direction points
+			// backward along the last segment, and P is negated.
 			if (i == path2D.length - 1) {
 				P *= -1;
 			}
