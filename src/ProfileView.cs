@@ -37,6 +37,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 	private TweenPosition mediaViewAltTween;
 	private bool initialised;
 	private string lastID = string.Empty;
+	private Coroutine loadRoutine;
 	public static bool IsOpen
 	{
 		get
@@ -79,7 +80,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 		this.fromIndexView = fromIndexView;
 		UserProfileManager.GetCurrentUserProfile().SetContentExplored(dataPerson.id);
 		this.profileView.container.SetActive(true);
-		base.StartCoroutine(this.SetDataFromProfile(dataPerson));
+		this.loadRoutine = base.StartCoroutine(this.SetDataFromProfile(dataPerson));
 	}
 	/// <summary>
 	/// Spreads the work over frames: all pages are instantiated first, with only page 0 loaded at
@@ -304,6 +305,11 @@ public class ProfileView : MonoSingleton<ProfileView>
 	}
 	private void Cleanup()
 	{
+		if (this.loadRoutine != null)
+		{
+			base.StopCoroutine(this.loadRoutine);
+			this.loadRoutine = null;
+		}
 		for (int i = 0; i < this.layouts.Count; i++)
 		{
 			UnityEngine.Object.Destroy(this.layouts[i].gameObject);

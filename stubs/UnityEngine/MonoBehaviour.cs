@@ -28,6 +28,7 @@ namespace UnityEngine
 			return c;
 		}
 		public void StopCoroutine(IEnumerator routine) { foreach (var c in routines.ToArray()) if (c.root == routine) c.Stop(); }
+		public void StopCoroutine(Coroutine routine) { if (routine != null && routine.owner == this) routine.Stop(); }
 		public void StopAllCoroutines() { foreach (var c in routines.ToArray()) c.Stop(); }
 
 		internal void DoEnable() { enabledOn = true; Life.Send(this, "OnEnable"); }
