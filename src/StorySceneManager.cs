@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using DG.Tweening;
 
@@ -186,7 +187,7 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 		//restart audio
 		for(int i = 0; i < sceneItems.Length; i++)
 		{
-			if(sceneItems[i].trigger == DScene.eTrigger.sound || sceneItems[i].start == 0f)
+			if(sceneItems[i].trigger == DScene.eTrigger.sound && sceneItems[i].start == 0f)
 			{
 				PlaySound(ToolsData.GetPath(sceneItems[i].GetArgumentValue("url"), ToolsData.eTypePath.full), audioOffset, 1f);
 				break;
@@ -299,9 +300,8 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 			float fadeIn = 1f;
 			if(fadeInArg != string.Empty)
 			{
-				// float.Parse follows the current culture, so decimal separators in scene data
-				// must match it.
-				fadeIn = float.Parse(fadeInArg);
+				// Scene data uses dot decimals, read the same whatever the device's culture.
+				fadeIn = float.Parse(fadeInArg, CultureInfo.InvariantCulture);
 			}
 			ArrowSpline arrowSpline = CreateArrow (item);
 			AnimateArrow (arrowSpline, 0.05f, 1f, item.duration, Ease.Linear);
@@ -310,8 +310,8 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 			string fadeOutArg = item.GetArgumentValue("fadeOut");
 			if(fadeOutArg != string.Empty)
 			{
-				float fadeOut = float.Parse(fadeOutArg);
-				float stay = item.GetArgumentValue("stay") == string.Empty ? 0f : float.Parse(item.GetArgumentValue("stay"));
+				float fadeOut = float.Parse(fadeOutArg, CultureInfo.InvariantCulture);
+				float stay = item.GetArgumentValue("stay") == string.Empty ? 0f : float.Parse(item.GetArgumentValue("stay"), CultureInfo.InvariantCulture);
 				MonoSingleton<StorySceneManager>.Instance.StartCoroutine (MonoSingleton<StorySceneManager>.Instance.IAnimateArrowOut(arrowSpline, (item.duration + stay) * timeScale, fadeOut * timeScale));
 			}
 		}
@@ -323,13 +323,13 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 			float fadeIn 	= Mathf.Min(0.25f, item.duration * 0.2f);
 			if(fadeInArg != string.Empty)
 			{
-				fadeIn = float.Parse(fadeInArg);
+				fadeIn = float.Parse(fadeInArg, CultureInfo.InvariantCulture);
 			}
 			LineSpline lineSpline = CreateLine (item);
 			FadeGameObject(lineSpline.gameObject, 0f, 1f, fadeIn, false);
 
 			string fadeOutArg 	= item.GetArgumentValue("fadeOut");
-			float fadeOut		= fadeOutArg != string.Empty ? float.Parse(fadeOutArg) : 0f;
+			float fadeOut		= fadeOutArg != string.Empty ? float.Parse(fadeOutArg, CultureInfo.InvariantCulture) : 0f;
 			// The line starts fading out when its duration ends; with no fadeOut argument it is
 			// removed immediately.
 			MonoSingleton<StorySceneManager>.Instance.StartCoroutine(MonoSingleton<StorySceneManager>.Instance.IAnimateGameObjectOut(lineSpline.gameObject, item.duration * timeScale, fadeOut * timeScale));
@@ -342,7 +342,7 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 			float fadeIn = 1f;
 			if(fadeInArg != string.Empty)
 			{
-				fadeIn = float.Parse(fadeInArg);
+				fadeIn = float.Parse(fadeInArg, CultureInfo.InvariantCulture);
 			}
 
 			string spriteArg = item.GetArgumentValue("sprite");
@@ -519,9 +519,9 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 		Vector3[] path 	= item.GetPath ();
 		
 		Color c			= item.GetColor(item.GetArgumentValue ("color"), Color.white);
-		float width		= item.GetArgumentValue("width") == string.Empty ? 2f : float.Parse(item.GetArgumentValue("width"));
+		float width		= item.GetArgumentValue("width") == string.Empty ? 2f : float.Parse(item.GetArgumentValue("width"), CultureInfo.InvariantCulture);
 		bool dotted 	= item.GetArgumentValue("dotted") == "true";
-		float yOffset	= item.GetArgumentValue("yOffset") == string.Empty ? 0f : float.Parse(item.GetArgumentValue("yOffset"));
+		float yOffset	= item.GetArgumentValue("yOffset") == string.Empty ? 0f : float.Parse(item.GetArgumentValue("yOffset"), CultureInfo.InvariantCulture);
 
 		for(int i = 0; i < path.Length; i++)
 		{
@@ -539,8 +539,8 @@ public class StorySceneManager : MonoSingleton<StorySceneManager>
 	{
 		Vector3[] path	= item.GetPath ();
 		Color c 		= item.GetColor(item.GetArgumentValue ("color"), Color.white);
-		float width		= item.GetArgumentValue("width") == string.Empty ? 2f : float.Parse(item.GetArgumentValue("width"));
-		float yOffset	= item.GetArgumentValue("yOffset") == string.Empty ? 0f : float.Parse(item.GetArgumentValue("yOffset"));
+		float width		= item.GetArgumentValue("width") == string.Empty ? 2f : float.Parse(item.GetArgumentValue("width"), CultureInfo.InvariantCulture);
+		float yOffset	= item.GetArgumentValue("yOffset") == string.Empty ? 0f : float.Parse(item.GetArgumentValue("yOffset"), CultureInfo.InvariantCulture);
 
 		for(int i = 0; i < path.Length; i++)
 		{
