@@ -38,7 +38,7 @@ public class SvgTools {
 		string[] elements = new string[count];
 		int i;
 
-		int firstIndex = 0;
+		int firstIndex = -1;
 		for (i = 0; i < count; i++) {
 			firstIndex = svg.IndexOf(key, firstIndex + 1);
 			elements[i] = svg.Substring(firstIndex, key.Length).Trim();
@@ -99,7 +99,7 @@ public class SvgTools {
 					elements.Add(segment);
 					firstIndex += segment.Length;
 				} else { 
-					Debug.Log("no no, " + volumeIndex + ", " + firstIndex + ", " + lastIndex + " = _" + svg.Substring(volumeIndex, 64) + "_ " + keyB);
+					Debug.Log("no no, " + volumeIndex + ", " + firstIndex + ", " + lastIndex + " = _" + svg.Substring(volumeIndex, Mathf.Min(64, svg.Length - volumeIndex)) + "_ " + keyB);
 					firstIndex = volumeIndex + keyVolume.Length;
 				}
 			}
@@ -136,7 +136,7 @@ public class SvgTools {
 	public static float GetOpacity(Dictionary<string, string> vars, string key) {
 		if (vars.ContainsKey(key)) {
 			// Rounds to two decimals, so 0.456 becomes 0.46.
-			float f = Mathf.Round(float.Parse(vars[key]) * 100f) / 100f;
+			float f = Mathf.Round(float.Parse(vars[key], System.Globalization.CultureInfo.InvariantCulture) * 100f) / 100f;
 			return f;
 		}
 		return 0;
@@ -180,7 +180,7 @@ public class SvgTools {
 			transform = transform.Substring(transform.IndexOf("(") + 1, transform.LastIndexOf(")") - transform.IndexOf("(") - 1);
 			transform = transform.Trim();
 			string[] parts= transform.Split(new []{","}, System.StringSplitOptions.None);
-			float[] matrix =  System.Array.ConvertAll(parts, float.Parse);
+			float[] matrix =  System.Array.ConvertAll(parts, s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture));
 			return matrix;
 		}
 		return new float[0];
@@ -192,7 +192,7 @@ public class SvgTools {
 		if (vars.ContainsKey("x") && vars.ContainsKey("y") && vars.ContainsKey("width") && vars.ContainsKey("height")) {
 			// Height is negated because SVG's y axis points down, so height="20" becomes -20. If
 			// any of the four keys is missing, a zero Rect is returned.
-			Rect rect = new Rect(float.Parse(vars["x"]), float.Parse(vars["y"]), float.Parse(vars["width"]), float.Parse(vars["height"]) * -1);
+			Rect rect = new Rect(float.Parse(vars["x"], System.Globalization.CultureInfo.InvariantCulture), float.Parse(vars["y"], System.Globalization.CultureInfo.InvariantCulture), float.Parse(vars["width"], System.Globalization.CultureInfo.InvariantCulture), float.Parse(vars["height"], System.Globalization.CultureInfo.InvariantCulture) * -1);
 			return rect;
 		}
 
