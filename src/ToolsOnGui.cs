@@ -12,11 +12,11 @@ public class ToolsOnGui
 		DrawLine(lineStart, lineEnd, color, 1);
 	}
 	public static void DrawLine(Vector2 lineStart, Vector2 lineEnd, Color color, int thickness) {
-		// One 1x1 texture is reused while the colour stays the same. Any colour change builds a
-		// new texture.
+		// One 1x1 texture is reused while the colour stays the same. Any colour change rewrites
+		// its pixel.
 		if (_coloredLineTexture == null || _coloredLineColor != color) {
 			_coloredLineColor = color;
-			_coloredLineTexture = new Texture2D(1, 1);
+			if (_coloredLineTexture == null) _coloredLineTexture = new Texture2D(1, 1);
 			_coloredLineTexture.SetPixel(0, 0, _coloredLineColor);
 			_coloredLineTexture.wrapMode = TextureWrapMode.Repeat;
 			_coloredLineTexture.Apply();
