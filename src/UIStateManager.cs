@@ -46,8 +46,8 @@ public class UIStateManager : MonoSingleton<UIStateManager>
 
         ScreenRatio = (float)ScreenHeight / ScreenWidth;
 
-        // Both values are ints, so this division truncates. A 1365/768 ratio gives 1.
-        DragPanel.DragMagnitude = (ScreenWidth / ScreenHeight) * (Screen.dpi / 264.0f);
+        // Both values are ints, so one is cast to float to keep the fractional aspect ratio.
+        DragPanel.DragMagnitude = ((float)ScreenWidth / ScreenHeight) * (Screen.dpi / 264.0f);
 
         uiStates = new Dictionary<UIElement, UIState>();
         UIState[] states = GameObject.FindObjectsOfType<UIState>();
