@@ -143,6 +143,10 @@ public class ProfileManagementScreen : MapPopup<ProfileManagementScreen>
 		{
 			CloseProfileManagementScreen();
 		}
+		else
+		{
+			messageLabel.text = "A name may not contain a comma.";
+		}
 	}
 
 	public void LogOut()

@@ -155,6 +155,11 @@ public class UserProfileManager : MonoSingleton<UserProfileManager> {
 
 
 	public static bool CreateNewUserProfile(string profileName, bool saveCurrentFirst) {
+		if (profileName.Contains(",")) {
+			Debug.LogWarning("Create User Profile Error - Profile \"" + profileName + "\" may not contain a comma.");
+			return false;
+		}
+
 		if (MonoSingleton<UserProfileManager>.Instance.knownUserProfiles.Contains(profileName)) {
 			Debug.LogWarning("Create User Profile Error - Profile \"" + profileName + "\" already exists.");
 			return false;
@@ -303,6 +308,11 @@ public class UserProfileManager : MonoSingleton<UserProfileManager> {
 	public static void ChangeCurrentUserProfileName(string newName) {
 		if (Current == null) {
 			Debug.LogWarning("Change User Profile Name Error - No profile loaded.");
+			return;
+		}
+
+		if (newName.Contains(",") || (newName != Current.ProfileName && MonoSingleton<UserProfileManager>.Instance.knownUserProfiles.Contains(newName))) {
+			Debug.LogWarning("Change User Profile Name Error - Profile \"" + newName + "\" already exists or contains a comma.");
 			return;
 		}
 

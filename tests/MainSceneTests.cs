@@ -40,7 +40,8 @@ public class MainSceneTests
 	[Theory]
 	[InlineData("  ", "Please enter a name.")]
 	[InlineData("tom", "That name is already taken.")]
-	public void AnEmptyOrTakenNameIsRefused(string name, string message)
+	[InlineData("Tom, Ann", "A name may not contain a comma.")] // the stored list of names is comma-joined
+	public void AnEmptyTakenOrCommaNameIsRefused(string name, string message)
 	{
 		Game.StartWithProfile();
 		Game.Run("tap ProfileManagementScreen.OpenProfileManagementScreen false", "tap ProfileManagementScreen.ShowCreatePage");
