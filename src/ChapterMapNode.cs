@@ -24,7 +24,7 @@ public class ChapterMapNode : MonoBehaviour
 		c = GetComponentInChildren<BoxCollider2D>();
 
 		chapterData = data;
-		worldPos = GetGroundHeight.GroundHeight(data.nodePosition, Layers.ToLayerMask(15), 1000f, -10f, 0f, true);
+		worldPos = GetGroundHeight.GroundHeight(data.nodePosition, Layers.ToLayerMask(Layers.Ground), 1000f, -10f, 0f, true);
 
 		image.spriteName = data.dioramaThb;
 	}

@@ -38,7 +38,7 @@ public class DioramaCamera : MonoSingleton<DioramaCamera>
         {
             target = new GameObject("Diorama camera target").transform;
             this.target.position = _target.position;
-            this.target.gameObject.layer = 9;
+            this.target.gameObject.layer = Layers.Diorama;
             this.target.transform.localScale = Vector3.one * 0.25f;
         }
 

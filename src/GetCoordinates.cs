@@ -47,7 +47,7 @@ public class GetCoordinates : MonoBehaviour {
 				
 				// Ground picking only hits layer 15 within 100000 units; a miss keeps the previous
 				// ground point.
-				if(Physics.Raycast(ray, out hit, 100000f, Layers.ToLayerMask(15))) {
+				if(Physics.Raycast(ray, out hit, 100000f, Layers.ToLayerMask(Layers.Ground))) {
 					groundPoint = hit.point;
 				}
 			}

@@ -10,7 +10,7 @@ public class GetGroundHeight : MonoBehaviour {
 		transform.position = GroundHeight(transform.position, rayLayers, rayTop, rayBottom, heightAboveGround, stickToGround);
 	}
 
-	public LayerMask rayLayers = Layers.ToLayerMask(15);
+	public LayerMask rayLayers = Layers.ToLayerMask(Layers.Ground);
 	public float rayTop = 100f;
 	public float rayBottom = -100f;
 	public float heightAboveGround = 5f;

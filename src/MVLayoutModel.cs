@@ -49,8 +49,8 @@ public class MVLayoutModel : MediaLayoutItem
 
 			foreach (Transform trans in model.GetComponentsInChildren<Transform>(true))
 			{
-				// Layer 5 is Unity's built-in UI layer, so the model is drawn by the UI camera.
-				trans.gameObject.layer = 5;
+				// The built-in UI layer, so the model is drawn by the UI camera.
+				trans.gameObject.layer = Layers.UI;
 			}
 
 			//Assign shaders for devices that can't use clip

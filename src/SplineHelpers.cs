@@ -172,7 +172,7 @@ public static class SplineHelpers {
 		// is refreshed once.
 		for(int i = 0; i < spline.ControlPoints.Count; i++) {
 			spline.ControlPoints[i].Position = GetGroundHeight.GroundHeight(spline.ControlPoints[i].Position,  
-			                                                          Layers.ToLayerMask(15),
+			                                                          Layers.ToLayerMask(Layers.Ground),
 			                                                          heightAboveGround:5);
 		}
 
