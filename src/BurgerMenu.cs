@@ -93,7 +93,7 @@ public class BurgerMenu : MonoSingleton<BurgerMenu>
 			Data.currentBattle.ToString(),
 			"Open"
 		});
-		InputManager.RegisterBackButton(new Func<bool>(this.ProcessBackButton));
+		InputManager.RegisterBackButton(this.ProcessBackButton);
 	}
 	public void DisableBurgerMenu()
 	{

@@ -363,7 +363,7 @@ public class MediaView : MonoSingleton<MediaView>{
 		if (dragPanel.DragDelta != 0) {
 			// Rounds the scroll offset to the nearest page: at 1.6 screens down, item 2 is
 			// selected.
-			currentSelected = Mathf.Clamp((int)((float)dragPanel.CurrentHeight / (float)UIStateManager.ScreenHeight + 0.5f), 0, layouts.Count - 1);
+			currentSelected = Mathf.Clamp((int)(dragPanel.CurrentHeight / UIStateManager.ScreenHeight + 0.5f), 0, layouts.Count - 1);
 			
 			if (currentSelected != lastSelected) {
 				UpdateSelected(currentSelected);

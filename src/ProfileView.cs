@@ -53,18 +53,18 @@ public class ProfileView : MonoSingleton<ProfileView>
 		}
 		// Lowers the drag minimum by half a screen so the first page can be pulled down past its
 		// rest position, which feeds the swipe-to-close gesture.
-		this.dragPanel.panelMinHeight -= (float)UIStateManager.ScreenHeight * 0.5f;
+		this.dragPanel.panelMinHeight -= UIStateManager.ScreenHeight * 0.5f;
 		this.dragPanel.Init();
-		this.dragPanel.SetSwipeToClose(false, new Action(this.SwipeToClose));
-		this.dragPanel.SetSnap((float)UIStateManager.ScreenHeight);
+		this.dragPanel.SetSwipeToClose(false, this.SwipeToClose);
+		this.dragPanel.SetSnap(UIStateManager.ScreenHeight);
 		this.mediaViewAltTween.from = Vector3.zero;
 		// Slides the media view one full screen width to the left while the profile is shown, and
 		// back on close.
-		this.mediaViewAltTween.to.x = (float)(-(float)UIStateManager.ScreenWidth);
-		this.mediaViewAltTween.SetOnFinished(new EventDelegate.Callback(this.MediaviewAltTweenFinished));
+		this.mediaViewAltTween.to.x = -UIStateManager.ScreenWidth;
+		this.mediaViewAltTween.SetOnFinished(this.MediaviewAltTweenFinished);
 		// Layouts are destroyed only when the UI state reports deactivation, so a closing
 		// transition can finish with its pages still on screen.
-		UIStateManager.GetUIState(UIElement.ProfileView).ActivationCallback += new Action<bool>(this.ScreenActivatedCallback);
+		UIStateManager.GetUIState(UIElement.ProfileView).ActivationCallback += this.ScreenActivatedCallback;
 		this.nodes.Init();
 		this.layouts = new List<MediaLayoutItem>();
 		this.initialised = true;
@@ -76,7 +76,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 	public void ShowProfileData(DPeople dataPerson, bool fromIndexView)
 	{
 		this.loading = true;
-		InputManager.RegisterBackButton(new Func<bool>(this.ProcessBackButton));
+		InputManager.RegisterBackButton(this.ProcessBackButton);
 		this.fromIndexView = fromIndexView;
 		UserProfileManager.GetCurrentUserProfile().SetContentExplored(dataPerson.id);
 		this.profileView.container.SetActive(true);
@@ -117,7 +117,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 			this.layouts[i].transform.localScale = Vector3.one;
 			// Page i sits i screen heights below the first; with a 1080 high screen, page 2 is at
 			// y = -2160.
-			this.layouts[i].transform.localPosition = new Vector3(0f, (float)((float)(-(float)UIStateManager.ScreenHeight) * (float)i), 0f);
+			this.layouts[i].transform.localPosition = new Vector3(0f, -UIStateManager.ScreenHeight * i, 0f);
 			if (i == 0)
 			{
 				(this.layouts[i] as MVLayoutProfile).panel.depth = 11;
@@ -191,7 +191,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 		{
 			// Rounds the scroll height to the nearest page; at 1.6 screens scrolled this gives
 			// page 2, at 1.4 it gives page 1.
-			this.currentSelected = Mathf.Clamp((int)(this.dragPanel.CurrentHeight / (float)UIStateManager.ScreenHeight + 0.5f), 0, this.layouts.Count - 1);
+			this.currentSelected = Mathf.Clamp((int)(this.dragPanel.CurrentHeight / UIStateManager.ScreenHeight + 0.5f), 0, this.layouts.Count - 1);
 			if (this.currentSelected != this.lastSelected)
 			{
 				this.UpdateSelected(this.currentSelected, false);
@@ -324,7 +324,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 	{
 		// The maximum scroll height is the last page's position plus half a screen of overscroll;
 		// 4 pages at 1080 give 3240 + 540 = 3780.
-		this.dragPanel.panelMaxHeight = (float)((totalItems - 1) * UIStateManager.ScreenHeight) + (float)UIStateManager.ScreenHeight * 0.5f;
+		this.dragPanel.panelMaxHeight = (totalItems - 1) * UIStateManager.ScreenHeight + UIStateManager.ScreenHeight * 0.5f;
 		this.dragPanel.StartSpring((float)(UIStateManager.ScreenHeight * itemNumber), 0.0001f);
 		this.nodes.UpdateSelectedNode(itemNumber, true);
 	}
@@ -334,7 +334,7 @@ public class ProfileView : MonoSingleton<ProfileView>
 		{
 			selected = 0;
 		}
-		this.dragPanel.panelMaxHeight = (float)((this.layouts.Count - 1) * UIStateManager.ScreenHeight) + (float)UIStateManager.ScreenHeight * 0.5f;
+		this.dragPanel.panelMaxHeight = (this.layouts.Count - 1) * UIStateManager.ScreenHeight + UIStateManager.ScreenHeight * 0.5f;
 		this.UpdateSelected(selected, instant);
 		// With a single page there is nothing to snap between, so no spring is started.
 		if (this.layouts.Count != 1)
