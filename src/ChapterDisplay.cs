@@ -30,26 +30,21 @@ public class ChapterDisplay : MonoBehaviour
 				this.titleLabel.text = string.Empty;
 				this.timeLabel.text = string.Empty;
 				this.button.enabled = false;
-				UISprite[] hiddenSprites = this.sprites;
-				for (int i = 0; i < hiddenSprites.Length; i++)
+				for (int i = 0; i < this.sprites.Length; i++)
 				{
-					UISprite sprite = hiddenSprites[i];
-					sprite.enabled = false;
+					this.sprites[i].enabled = false;
 				}
 			}
 			else
 			{
 				this.button.enabled = true;
-				UISprite[] shownSprites = this.sprites;
-				for (int j = 0; j < shownSprites.Length; j++)
+				for (int j = 0; j < this.sprites.Length; j++)
 				{
-					UISprite sprite = shownSprites[j];
-					sprite.enabled = true;
+					this.sprites[j].enabled = true;
 				}
 				this.titleLabel.text = Data.chapters[(int)this.chapter].name;
 				// Strips the year so only the day and month show.
-				string normalisedTime = Data.chapters[(int)this.chapter].time.Replace("/1917", string.Empty);
-				this.timeLabel.text = normalisedTime;
+				this.timeLabel.text = Data.chapters[(int)this.chapter].time.Replace("/1917", string.Empty);
 			}
 		}
 	}
