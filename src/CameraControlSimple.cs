@@ -782,7 +782,7 @@ public class CameraControlSimple : MonoSingleton<CameraControlSimple>
 
         RaycastHit hit;
 
-        if (Physics.Raycast(ray, out hit, maxLengthGroundRay, LayerMask.GetMask("Ground")))
+        if (Physics.Raycast(ray, out hit, maxLengthGroundRay, Layers.ToLayerMask(Layers.Ground)))
         {
             float distance = Vector3.Distance(hit.point, transform.position);
 
@@ -803,7 +803,7 @@ public class CameraControlSimple : MonoSingleton<CameraControlSimple>
         Vector2 pTP = new Vector3(posTouch.x / Screen.width, posTouch.y / Screen.height, 0);
         Ray ray = Camera.main.ViewportPointToRay(new Vector3(pTP.x, pTP.y, 0));
 
-        if (Physics.Raycast(ray, maxLengthGroundRay, LayerMask.GetMask("Ground")))
+        if (Physics.Raycast(ray, maxLengthGroundRay, Layers.ToLayerMask(Layers.Ground)))
         {
             return true;
         }

@@ -14,8 +14,6 @@ namespace UnityEngine
 		public static implicit operator int(LayerMask m) { return m.m_Mask; }
 		public static implicit operator LayerMask(int i) { return new LayerMask { m_Mask = i }; }
 		public static int NameToLayer(string layerName) { return Array.IndexOf(names, layerName); }
-		// Names that no layer has add nothing.
-		public static int GetMask(params string[] layerNames) { int mask = 0; foreach (string n in layerNames) { int i = NameToLayer(n); if (i >= 0) mask |= 1 << i; } return mask; }
 		public static string LayerToName(int layer) { return layer < 0 || layer > 31 ? "" : names[layer] ?? ""; }
 	}
 
