@@ -103,6 +103,8 @@ public class MainSceneTests
 		Assert.Contains("[analytics] story of the day popup {battlefield=battleB}", printed);
 		Assert.True(Game.Visible(UIElement.MapScreen));
 		Assert.Equal(new[] { "MapScreen" }, UnityEngine.Object.FindObjectsOfType<UIState>().Where(s => s.IsVisible).Select(s => s.state.ToString()));
+		Game.Run("tap chaptersButton/UIButton.OnClick", "wait 1");
+		Assert.Contains("rowContainer/Chapter5/timeLabel \"13/10\n10:00\"", Player.ScreenText());
 	}
 
 	[Fact]

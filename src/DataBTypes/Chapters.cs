@@ -62,7 +62,7 @@ namespace DataBTypes {
 				new Chapters("chapter_02","09/10/1917\n07:00","The Battle of Poelcapelle","event_31",1,"DioramaNode_2","chapters/BOP_FP_ch2_end-frame.png",new Vector3(105.2741f, 9.39f, 196.9374f),new Vector3(17.38638f, 100.4001f, 1f),7.5f,"An Ottoman captain observes the silhouettes of the British Royal Navy Fleet."),
 				new Chapters("chapter_03","11/10/1917\n08:00","First Passchendaele Part 1","event_32",2,"DioramaNode_3","chapters/BOP_FP_ch3_end-frame.png",new Vector3(105.2741f, 9.39f, 196.9375f),new Vector3(17.38638f, 100.4001f, 2f),7.5f,"An Ottoman captain observes the silhouettes of the British Royal Navy Fleet."),
 				new Chapters("chapter_04","12/10/1917\n05:00","First Passchendaele Part 2","event_33",3,"DioramaNode_4","chapters/BOP_FP_ch4_end-frame.png",new Vector3(105.2741f, 9.39f, 196.9376f),new Vector3(17.38638f, 100.4001f, 3f),7.5f,"An Ottoman captain observes the silhouettes of the British Royal Navy Fleet."),
-				new Chapters("chapter_05","13/07/1917\n10:00","Aftermath","event_34",4,"DioramaNode_5","chapters/BOP_FP_ch5_end-frame.png",new Vector3(105.2741f, 9.39f, 196.9377f),new Vector3(17.38638f, 100.4001f, 4f),7.5f,"An Ottoman captain observes the silhouettes of the British Royal Navy Fleet."),
+				new Chapters("chapter_05","13/10/1917\n10:00","Aftermath","event_34",4,"DioramaNode_5","chapters/BOP_FP_ch5_end-frame.png",new Vector3(105.2741f, 9.39f, 196.9377f),new Vector3(17.38638f, 100.4001f, 4f),7.5f,"An Ottoman captain observes the silhouettes of the British Royal Navy Fleet."),
 			};
 		}
 
