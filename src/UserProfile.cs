@@ -198,9 +198,8 @@ public class UserProfile {
 	public void ImportMedalData(string s) {
 		if (s == string.Empty) return; // nothing to import?
 
-		// Medals absent from the string lose their key entirely, which later makes lookups on them
-		// throw.
-		medals.Clear();
+		// Medals absent from the string keep their key, locked.
+		ResetMedalProgress();
 
 		string[] split = s.Split(new char[] { ',' });
 		for (int i = 0; i < split.Length; i += 2) {

@@ -56,9 +56,15 @@ public class MenuTests
 		Assert.Contains("medal_16/achieved \"AWARDED ON", shown);
 		Assert.Contains("AchievementPopup/titleLabel \"OPERATIONS I\"", shown);
 		Game.Run("key Escape", "wait 2", "quit");
+		// A save from before medal_18 was in the table: it loads with medal_18 locked.
+		string saved = PlayerPrefs.GetString("UserProfile_Tom_Medals");
+		PlayerPrefs.SetString("UserProfile_Tom_Medals", saved.Substring(0, saved.IndexOf(",medal_18")));
+		PlayerPrefs.Save();
 		Game.StartWithProfile(keepPrefs: true);
 		Assert.True(UserProfileManager.GetCurrentUserProfile().GetMedalUnlocked("medal_16"));
 		Assert.True(UserProfileManager.GetCurrentUserProfile().GetMedalUnlocked("medal_10"));
+		Assert.False(UserProfileManager.GetCurrentUserProfile().GetMedalUnlocked("medal_18"));
+		Assert.Equal(2, UserProfileManager.GetCurrentUserProfile().GetTotalMedals());
 	}
 
 	[Fact]
