@@ -36,8 +36,8 @@ public class Timeline : ManagedTimeView
 		if( Instance == null )
 		{
 			Instance = this;
-			slider = GetComponent<UISlider>();
 		}
+		slider = GetComponent<UISlider>();
 
 		// Start with current and target equal so Update has nothing to tween on entry.
 		currentNormalisedTime = targetNormalisedTime = (float)TimeManager.CurrentTimeNormalised;
