@@ -9,12 +9,12 @@ public class ChapterDisplay : MonoBehaviour
 	protected UIMultiTargetButton button;
 	protected UISprite[] sprites;
 	/// <summary>
-	/// Only real chapters from Intro to Chapter11 get data; other values such as PlayLast and
-	/// PlayCurrent keep their scene text.
+	/// Only real chapters from Chapter1 to Chapter11 get data; Intro, which has no data row, and
+	/// other values such as PlayLast and PlayCurrent keep their scene text.
 	/// </summary>
 	public void Init()
 	{
-		if (this.chapter >= Chapter.Intro && this.chapter <= Chapter.Chapter11)
+		if (this.chapter >= Chapter.Chapter1 && this.chapter <= Chapter.Chapter11)
 		{
 			// Child components are looked up once and reused when Init runs again.
 			if (this.button == null)
